@@ -1,0 +1,32 @@
+using UnityEngine;
+using System.Collections;//コルーチン使うのに必要
+using UnityEngine.UI;
+/// <summary>
+/// Counts dtime down each frame and then animates the label off screen and destroys it.
+/// </summary>
+public class LabelWindowDelete : MonoBehaviour
+{
+
+public float dtime =0.5f;
+void Update()
+{
+dtime -= Time.deltaTime;
+    if (dtime< 0.0f)
+{
+// Update keeps running until Destroy, so a new DeleteIE starts on every frame after dtime goes
+// below zero.
+StartCoroutine(DeleteIE());
+}
+
+}
+
+public IEnumerator DeleteIE()
+{
+iTween.PunchScale(this.gameObject, iTween.Hash("x", 0.82f, "y", 0.12f, "delay", 0f, "time", 0.5f));
+iTween.MoveTo(this.gameObject, iTween.Hash("x", -1500f, "time", 3.5f, "delay", 0.5f));
+yield return new WaitForSeconds(1.5f);
+Destroy(this.gameObject);
+}
+
+
+}

@@ -1,0 +1,15 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty behaviour with no effect.
+/// </summary>
+public class OssanLOOP : MonoBehaviour {
+
+	void Start () {
+		
+	}
+
+	void Update () {
+		
+	}
+}
