@@ -4,7 +4,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
-using System.Numerics;
 
 using BigInteger = System.Numerics.BigInteger;
 

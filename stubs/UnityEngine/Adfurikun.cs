@@ -1,0 +1,11 @@
+// Stand-in for the Adfurikun reward-video ad SDK (the component on the scene's
+// AdfurikunMovieRewardUtility object). No video is shown: playMovieReward reports at once that
+// the video was watched to the end. src/ registers no listener for that report, so it is only
+// printed.
+using System;
+using UnityEngine;
+
+public sealed class Adfurikun : MonoBehaviour
+{
+    public void playMovieReward() => Console.WriteLine("[Adfurikun] reward video watched to the end");
+}
