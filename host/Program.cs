@@ -72,8 +72,8 @@ public static class GameHost
                 case "tap": // tap PATH Script.Method [member=value ...] [arg]
                     var target = words[2].Split('.', 2);
                     var comp = Add(GameObject.Find(words[1]), FindType(target[0]));
-                    var rest = words.Skip(words[0] == "set" ? 2 : 3).ToList();
-                    if (words[0] == "set") rest[0] = target[1];
+                    var rest = words.Skip(3).ToList();
+                    if (words[0] == "set") rest = new() { line.Substring(line.IndexOf(target[1])) }; // the value may hold spaces
                     foreach (var w in rest.Where(w => w.Contains('='))) SetMember(comp, w);
                     if (words[0] == "tap")
                     {
