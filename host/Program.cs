@@ -17,6 +17,7 @@ public static class GameHost
             typeof(SET_PARAMETER_SCRIPT), typeof(SET_TRADE_SCRIPT), typeof(SET_KYOUKA_RENSEI_SCRIPT) }),
         ("TITLE", new[] { typeof(LoadingTitleScript) }),
         ("GameSetup", new[] { typeof(GameSetupScript) }),
+        ("AppCCallBackOBJ", new[] { typeof(AppCCallBackOBJScript), typeof(AppCSetup) }),
         ("GAMELOOPS", new[] { typeof(TimeManager), typeof(TimeSave), typeof(PLSAVE_UPDATE), typeof(TextFixScript),
             typeof(ExpFixedText), typeof(ExpUpFixedScript), typeof(FieldTextFixedScript), typeof(AUTOHEAL_SCRIPT),
             typeof(HEAL_MANAGE), typeof(PoisonStanScript), typeof(DeadLoop), typeof(WaitScript),

@@ -63,6 +63,7 @@ public class StartTests
         Play.Do("wait 1");
         var row = Play.Server.Rows.Single(r => r["pno"] == PLAYER_C.PL_ID);
         Assert.Equal("Hanako", EncryptScript.DecStr(row["pname"]));
+        Assert.Equal(AppC.GetInquiryKey(), row["inqno"]);
         Assert.Equal(1, GSD.FLG_LIST[0]);
         Play.Do("tap PETBTN WindowScript.SlideLeft GameObjectName=PETWND", "wait 1");
         Assert.True(GSD.INFOLIST[6].ActiveInHierarchy);

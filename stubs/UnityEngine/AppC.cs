@@ -1,6 +1,8 @@
 // Stand-in for the AppC ad SDK: the install's inquiry key, made once and kept in PlayerPrefs
-// as the SDK keeps it on the device.
+// as the SDK keeps it on the device, and the SDK's setup, which reports to the callback object
+// of the scene (the component beside it) that setup has finished.
 using System;
+using System.Reflection;
 using UnityEngine;
 
 public static class AppC
@@ -15,5 +17,16 @@ public static class AppC
             PlayerPrefs.Save();
         }
         return PlayerPrefs.GetString(Key);
+    }
+}
+
+/// <summary>The SDK's component on the callback object: once started, it calls
+/// FinishedSetupAppC(true) on that object's scripts, as the SDK's message would.</summary>
+public sealed class AppCSetup : MonoBehaviour
+{
+    void Start()
+    {
+        foreach (var c in gameObject.components.ToArray())
+            c.GetType().GetMethod("FinishedSetupAppC", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance)?.Invoke(c, new object[] { true });
     }
 }
