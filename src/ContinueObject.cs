@@ -1102,7 +1102,7 @@ public class ContinueObject : MonoBehaviour
                             _homonObj.transform.FindChild("ItemBuy").GetComponent<PassyItemScript>().psc = new PASSY_C();
                             _homonObj.transform.FindChild("ItemBuy").GetComponent<PassyItemScript>().psc.ITEMID = _PssyOther[i].IDs;
                             _homonObj.transform.FindChild("ItemBuy").GetComponent<PassyItemScript>().psc.ITEMPLUS = 0;
-                            _homonObj.transform.FindChild("ItemBuy").GetComponent<PassyItemScript>().psc.ITEMELEM = 0;
+                            _homonObj.transform.FindChild("ItemBuy").GetComponent<PassyItemScript>().psc.ITEMELEM = 2;
                             _homonObj.transform.FindChild("ItemBuy").GetComponent<PassyItemScript>().psc.ITEMSELLVALUE = _bux;
                             _homonObj.transform.FindChild("ItemBuy").GetComponent<PassyItemScript>().psc.ITEMMAT_ELEM = _tics;
                             _homonObj.transform.FindChild("ItemBuy").GetComponent<PassyItemScript>().psc.ITEM_COUNT = _PssyOther[i].COUNTv;
@@ -1117,8 +1117,6 @@ public class ContinueObject : MonoBehaviour
                             _homonObj.transform.FindChild("ItemIcon").GetComponent<PASSYEQDetailBtnScript>().psc = new PASSY_C();
                             _homonObj.transform.FindChild("ItemIcon").GetComponent<PASSYEQDetailBtnScript>().psc.ITEMID = _PssyOther[i].IDs;
                             _homonObj.transform.FindChild("ItemIcon").GetComponent<PASSYEQDetailBtnScript>().psc.ITEMPLUS = 0;
-                            // The icon's ITEMELEM is 2 for other items, while the buy button's is
-                            // 0.
                             _homonObj.transform.FindChild("ItemIcon").GetComponent<PASSYEQDetailBtnScript>().psc.ITEMELEM = 2;
                             _homonObj.transform.FindChild("ItemIcon").GetComponent<PASSYEQDetailBtnScript>().psc.ITEMSELLVALUE = _bux;
                             _homonObj.transform.FindChild("ItemIcon").GetComponent<PASSYEQDetailBtnScript>().psc.ITEMMAT_ELEM = _tics;
