@@ -29,6 +29,7 @@ public class ITEMBTNClickScript : MonoBehaviour
 		GSD.EQIconOFF();
 		GSD.INVBUFF_CLEAR();
 		GSD.INVELEMENT_GL = tab;
+		GSD.CNO_GL = tab;
 
 		//選んだタブのリストだけを表示（Findで探せるよう非アクティブにはしない）
 		GameObject.Find("CITEMPANEL").transform.localScale = tab == 0 ? new Vector2(1, 1) : new Vector2(0, 0);
