@@ -27,6 +27,7 @@ public class InvSetTextScript : MonoBehaviour {
         // The material and upgrade values are cleared here because only the equipment branch sets
         // them again, and the sell dialog reads them for any item kind.
         GSD.MAT_SELLVALUE = 0;
+        GSD.MAT_SELLVALUE2 = 0;
         GSD.K_NEED_MAT_ELEM = 0;
         GSD.K_UP_VALUE = 0f;
 

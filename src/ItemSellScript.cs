@@ -177,8 +177,8 @@ public class ItemSellScript : MonoBehaviour {
                 }
                 break;
         }
-        // Gold and legacy are added together and saved right away. MAT_SELLVALUE2 is 0 unless it
-        // was set by equipment in window mode 0.
+        // Gold and legacy are added together and saved right away. MAT_SELLVALUE2 is 0 unless the
+        // item shown is equipment in window mode 0 (ShowDetailItem clears it first).
         if (!SCOUNTOVER)
         {
             PLAYER_C.PL_GOLD += T_GoldC;
