@@ -129,7 +129,7 @@ public class ChestScript : MonoBehaviour {
 			PLAYER_C.PL_EQGET_COUNTER++;//入手数カウント上昇
 			GSD.ITEM_EQ_INV_ADD (cbc.ITEM_ID, cbc.ITEM_PVALUE, cbc.ITEM_OP1, cbc.ITEM_OP1_V, cbc.ITEM_OP2, cbc.ITEM_OP2_V, cbc.ITEM_OP3, cbc.ITEM_OP3_V,cbc.ITEM_RARE,false,false,0,0);
 			GSD.EqetClip.GetComponent<ClipPlayScript>().acPlay();
-			Destroyobj ();
+			UnityEngine.Object.Destroy (this.gameObject.transform.parent.gameObject);
 		}
 	}
 
