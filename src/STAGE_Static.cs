@@ -9,7 +9,8 @@ public static class STAGE_Static {
 	/// each stage from that stage's entry: two ordinary monsters (MOB_ELEM 0, and 1 which drops
 	/// double materials) and the boss (MOB_ELEM 2) last, because MOB_INSTANTIATE never picks the
 	/// last entry at random. Stats are set from the stage's LV_MIN; MobMainScript then grows HP and
-	/// EXP with each monster's level.
+	/// EXP with each monster's level. The beast's attacks can poison and the boss's can stun
+	/// (PLayerScript reads attack element 1 as poison, 2 as stun).
 	/// </summary>
 	public static void MOBGET(){
 		GSD.MOBDIC = new List<MOB_C> ();
@@ -27,13 +28,14 @@ public static class STAGE_Static {
 
 	private static void STAGE_SET(string idhead, STAGE_C st, int area, int areasp){
 		int lv = st.LV_MIN;
-		//                 ID          名前                   種類 基礎HP HP/Lv 攻撃倍率 防御倍率 攻撃間隔
-		MOB_ADD (idhead + "_0", st.S_NAME + "の魔物", 0, 20, 10, 1f, 1f, 2f, lv, area, areasp);
-		MOB_ADD (idhead + "_1", st.S_NAME + "の魔獣", 1, 30, 15, 1f, 1.5f, 2f, lv, area, areasp);
-		MOB_ADD (idhead + "_B", st.S_NAME + "の主", 2, 100, 50, 1.5f, 1.5f, 1.5f, lv, area, areasp);
+		//                 ID          名前                   種類 基礎HP HP/Lv 攻撃倍率 防御倍率 攻撃間隔 攻撃属性 属性確率
+		MOB_ADD (idhead + "_0", st.S_NAME + "の魔物", 0, 20, 10, 1f, 1f, 2f, 0, 0, lv, area, areasp);
+		MOB_ADD (idhead + "_1", st.S_NAME + "の魔獣", 1, 30, 15, 1f, 1.5f, 2f, 1, 10, lv, area, areasp);
+		MOB_ADD (idhead + "_B", st.S_NAME + "の主", 2, 100, 50, 1.5f, 1.5f, 1.5f, 2, 10, lv, area, areasp);
 	}
 
 	private static void MOB_ADD(string id, string name, int elem, long bhp, long hp, float atkmag, float defmag, float spd,
+	                            int atkelem, int atkper,
 	                            int lv, int area, int areasp){
 		//ボスは経験値とゴールドが5倍
 		int mag = (elem == 2) ? 5 : 1;
@@ -44,7 +46,7 @@ public static class STAGE_Static {
 			lv / 2,									//回避
 			5, 0,									//クリティカル(％)、プレイヤーのクリティカル減少
 			1f, spd,								//ダメージ倍率、攻撃間隔(秒)
-			0, 0, 1f,								//攻撃属性なし、属性確率、ダメージ補正
+			atkelem, atkper, 1f,					//攻撃属性(1:毒 2:スタン)、属性確率(％)、ダメージ補正
 			10 * mag, (3 + lv) * mag,				//基礎経験値、経験値/Lv
 			(5 + lv * 2) * mag,						//ゴールド
 			area, areasp));
