@@ -87,10 +87,13 @@ public static class GameHost
                     }
                     EngineLoop.Step(1f / 30);
                     break;
+                case "look": // look PATH: what the player sees there (the objects on it, e.g. chests)
+                    foreach (Transform t in GameObject.Find(words[1]).transform) Console.WriteLine("[" + words[1] + "] " + t.name);
+                    break;
                 case "quit":
                     return false;
                 default:
-                    Console.WriteLine("commands: wait SECONDS | set PATH Type.member=value | tap PATH Script.Method [member=value ...] [arg] | quit");
+                    Console.WriteLine("commands: wait SECONDS | set PATH Type.member=value | tap PATH Script.Method [member=value ...] [arg] | look PATH | quit");
                     break;
             }
         }

@@ -196,7 +196,7 @@ public class BattleTests
         Play.Do("wait 4", "tap STAGEBTN WindowScript.StageClick GameObjectName=STAGEWND",
             "tap SPAGE1/STAGE_1 STAGE_BTN_SCRIPT.StageBtnClick STAGE_NO=1 STAGE_P_NO=0",
             "tap BottomWnd/StageGoBTN STAGE_GO_SCRIPT.SGo", "wait 10");
-        var chests = GSD.CHESTGROUP_GL.transform.Cast<Transform>().Select(t => t.name).ToList();
+        var chests = Play.Do("look CHESTGROUP").Split('\n', StringSplitOptions.RemoveEmptyEntries).Select(l => l.Substring("[CHESTGROUP] ".Length)).ToList();
         Assert.True(chests.Count >= 2);
 
         long gold = PLAYER_C.PL_GOLD;
