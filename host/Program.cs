@@ -47,6 +47,7 @@ public static class GameHost
         GSD.ITEMSET();
         foreach (var id in GSD.ITEMDIC.Keys) GameObject.Find("ITEMICONALL/IC" + id);
         for (int i = 1; i <= 4; i++) GameObject.Find("PETGROUP/PET_" + i);
+        GameObject.Find("EQDETAILWND/eg_itemname");   // its parent holds the detail's images (eg_img, eg_elemimg)
         GameObject.Find("PLAYERGROUP").transform.position = new Vector2(-1.5f, -1f);
         GameObject.Find("MOBGROUP").transform.position = new Vector2(1.5f, -1f);
         foreach (var (path, scripts) in Scene)
