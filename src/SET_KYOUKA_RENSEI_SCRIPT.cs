@@ -32,7 +32,12 @@ public class SET_KYOUKA_RENSEI_SCRIPT : MonoBehaviour
 			GSD.K_NEED_GROW_COUNT = 1 + Mathf.FloorToInt(plus / GSD.NEED_GROW_W);
 
 			float per;
-			if (GSD.WINDOW_FLG_GL == 2)
+			if (GSD.WINDOW_FLG_GL == 2 && GSD.RENSEI_FLG_GL == 3)
+			{
+				//等級強化：巻物を足す前の基礎確率（EQRankupScriptが巻物1枚ごとに5％足す）
+				per = GSD.EQP_BASE;
+			}
+			else if (GSD.WINDOW_FLG_GL == 2)
 			{
 				//錬成：石の説明にある基礎確率100％
 				per = 100f;

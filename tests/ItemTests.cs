@@ -268,6 +268,7 @@ public class ItemTests
         var screen = RefineBag(3) + Play.Do("tap UPPLUS EQRankupScript.UpPushPlus", "tap UPPLUS EQRankupScript.UpPushPlus",
             "tap GUARDPLUS EQRankupScript.GuardPushPlus", "tap EQPBTN EQRankupScript.EQPWindow", "tap EQPOK EQRankupScript.EQPOKFUNC");
         Assert.Contains("[rankuplabel_text] + 10 ％　破壊保護", screen);
+        Assert.Contains("[RSUC_P_VALUE] 90.00％", screen);
         Assert.Contains("[EQPTextGroup/EQPSuccess] 成功確率：100％", screen);
         Assert.Contains("[EQPRESULTText] 下記のアイテムの強化に成功しました", screen);
         Assert.Equal(1, Sword.EQRANK);
