@@ -87,6 +87,9 @@ public class StartTests
         PLAYER_C.PL_LV = 3;
         PLAYER_C.PL_GRASS = 7;
         GSD.ITEM_INV_ADD("0002", 2);
+        PLAYER_C.PL_STATUSPOINT = 4;
+        GSD.ARTIFACT_LIST[2] = 1;
+        PLAYER_C.PL_SML_SAVE(); // as an artifact drop saves it
         Play.Do("wait 4");
         var screen = Play.Start(again: true) + Play.Do("wait 2");
         Assert.Contains("[GoldValue] 5,000", screen);
@@ -94,6 +97,8 @@ public class StartTests
         Assert.Equal(7, (int)PLAYER_C.PL_GRASS);
         Assert.Equal(2, GSD.C_INV_LIST_GL.Find(c => c.ID == "0002").COUNTv);
         Assert.Equal(1, GSD.FLG_LIST[0]);
+        Assert.Equal(4, (int)PLAYER_C.PL_STATUSPOINT);
+        Assert.Equal(1, GSD.ARTIFACT_LIST[2]);
         Assert.False(GSD.ENTRYWND.ActiveInHierarchy);
     }
 
