@@ -1,6 +1,6 @@
 // The start: does the Unity player's part with the "Continue" scene. It makes the scene's
-// script-bearing objects, places PLAYERGROUP and MOB_GROUP apart, runs the engine stand-in's
-// frame loop and reads one typed command a line (see README).
+// script-bearing objects, gives the prefab placeholders their scripts, places PLAYERGROUP and
+// MOB_GROUP apart, runs the engine stand-in's frame loop and reads one typed command a line (see README).
 using System;
 using System.Linq;
 using System.Reflection;
@@ -32,11 +32,35 @@ public static class GameHost
         ("MOBGROUP", new[] { typeof(MOB_INSTANTIATE) }),
     };
 
+    static readonly Type[] Rise = { typeof(MoveTextScript) }, Effect = { typeof(EffectDeleteScript) }, Popup = { typeof(DamageDelete) };
+
+    // Prefabs and the scripts they carry, as the prefab files would hold them ("MOB/": every monster).
+    static readonly (string path, Type[] scripts)[] Prefabs =
+    {
+        ("MOB/", new[] { typeof(MobMainScript) }),
+        ("CHEST", new[] { typeof(ChestDeleteScript) }),
+        ("DamageText", Popup), ("HealText", Popup),
+        ("LABELWND", new[] { typeof(LabelWindowDelete) }),
+        ("TTextAnim", new[] { typeof(TTextAnimScript) }),
+        ("OBIOBJ", new[] { typeof(TextDestroyScript) }),
+        ("GoldAnim", Rise), ("EXPANIM", Rise), ("GOLDANIMS", Rise), ("MATOBJ", Rise), ("ReturnText", Rise),
+        ("LvUpTextAnimOBJ", Rise), ("PUpTextAnimOBJ", Rise), ("RUpTextAnimOBJ", Rise), ("EQ_UPTextAnimOBJ", Rise), ("EQ_FailTextAnimOBJ", Rise),
+        ("NATKEFFECT", Effect), ("A_E_1", Effect), ("A_E_2", Effect), ("A_E_3", Effect), ("A_E_4", Effect), ("A_E_5", Effect),
+        ("A_E_6", Effect), ("A_E_7", Effect), ("POPEFFECT", Effect), ("kEEFECT", Effect), ("rEEFECT", Effect), ("HaneEffect", Effect),
+        ("KDANIMOBJ", Effect),
+        ("A_ATKCOL", new[] { typeof(ColliderDel) }),
+    };
+
     /// <summary>A fresh start of the game: empty scene, the boot object that loads "Continue".</summary>
     public static void Start(int seed)
     {
         EngineLoop.Reset(seed);
         EngineLoop.SceneLoader = LoadScene;
+        EngineLoop.PrefabLoader = (path, prefab) =>
+        {
+            foreach (var (name, scripts) in Prefabs.Where(p => p.path == path || p.path.EndsWith("/") && path.StartsWith(p.path)))
+                foreach (var s in scripts) Add(prefab, s);
+        };
         Add(GameObject.Find("LoadingOBJ"), typeof(LoadingOBJ));
         EngineLoop.Step(0.1f);
     }

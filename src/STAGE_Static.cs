@@ -52,8 +52,6 @@ public static class STAGE_Static {
 			area, areasp));
 
 		GameObject prefab = (GameObject)Resources.Load ("MOB/" + id);
-		//モンスターのプレハブはMobMainScriptを持っている
-		prefab.GetComponent<MobMainScript> ();
 		GSD.MOBRES_LIST_GL.Add (id, prefab);
 	}
 }

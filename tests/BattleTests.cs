@@ -224,6 +224,23 @@ public class BattleTests
     }
 
     [Fact]
+    public void ChestNotTappedIsGoneThirtySecondsAfterItDropsAndAllGoInTown()
+    {
+        StartAndGo(1);
+        GSD.CHEST_MAG = 200;
+        for (int i = 0; i < 300 && GSD.CHESTGROUP_GL.transform.Cast<Transform>().Count() == 0; i++) Play.Do("wait 0.1");
+        var chest = GSD.CHESTGROUP_GL.transform.Cast<Transform>().First();
+        Play.Do("wait 29.5");
+        Assert.True(chest != null);
+        Play.Do("wait 1");
+        Assert.True(chest == null);
+
+        Assert.NotEmpty(GSD.CHESTGROUP_GL.transform.Cast<Transform>());
+        Play.Do("tap TOWNBTN STAGE_GO_SCRIPT.TownBackWNDON", "tap TownBackWND/OKBTN TownBackScript.TGo", "wait 1");
+        Assert.Empty(GSD.CHESTGROUP_GL.transform.Cast<Transform>());
+    }
+
+    [Fact]
     public void ChestAndAutoPickupRefuseWhenDeadBagFullOrNoPet()
     {
         Play.Start();

@@ -17,6 +17,9 @@ namespace UnityEngine
         /// <summary>Called with the scene name when a script loads a scene (after the old scene is gone).</summary>
         public static Action<string> SceneLoader;
 
+        /// <summary>Called with the asset path and the blank placeholder when Resources.Load first makes a prefab.</summary>
+        public static Action<string, GameObject> PrefabLoader;
+
         /// <summary>Set once a script has called Application.Quit.</summary>
         public static bool QuitRequested { get; internal set; }
 

@@ -62,11 +62,15 @@ namespace UnityEngine
 
     public static class Resources
     {
-        // Prefabs are not in the repository: a blank placeholder named after the asset, kept out of the scene.
+        // Prefabs are not in the repository: a blank placeholder named after the asset, kept out of the scene,
+        // given the prefab's scripts by EngineLoop.PrefabLoader.
         public static Object Load(string path)
         {
             if (!EngineLoop.prefabs.TryGetValue(path, out var go))
+            {
                 EngineLoop.prefabs[path] = go = new GameObject(path.Substring(path.LastIndexOf('/') + 1), null, false);
+                EngineLoop.PrefabLoader?.Invoke(path, go);
+            }
             return go;
         }
     }
