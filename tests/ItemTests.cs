@@ -170,6 +170,32 @@ public class ItemTests
             PLAYER_C.PL_IRON, PLAYER_C.PL_STONE, PLAYER_C.PL_SOUL });
     }
 
+    // Each kind of equipment gives the same material sold alone (0 iron, 1 stone, 2 wood, 3 grass,
+    // 4 cloth, 5 soul) as in sell-all.
+    [Fact]
+    public void SellAllCreditsEachKindTheMaterialOfTheSingleSale()
+    {
+        Play.Start();
+        Play.Do("wait 4", OpenBag, "wait 0.5", EqTab);
+        long[] Mats() => new long[] { PLAYER_C.PL_GRASS, PLAYER_C.PL_WOOD, PLAYER_C.PL_CLOTH, PLAYER_C.PL_IRON, PLAYER_C.PL_STONE, PLAYER_C.PL_SOUL };
+        for (int kind = 0; kind < 6; kind++)
+        {
+            var id = GSD.ITEMDIC.Values.First(i => i.ITEM_ELEM == 1 && i.ITEM_EQ_ELEM == kind && i.ITEM_SELL > 0).ITEM_ID;
+            GSD.ITEM_EQ_INV_ADD(id, 0, 0, 0, 0, 0, 0, 0, 0, false, false, 0, 0);
+            var before = Mats();
+            Play.Do($"tap EQSELECTBTN{kind} EQSelectChangeScript.EQBTNCLICK EQNO={kind}",
+                $"tap EITEM1 InvSetTextScript.ShowDetailItem itemno={GSD.E_INV_LIST_LIST_GL[kind].FindIndex(e => e.ID == id)} itemel=1",
+                "tap SELLBTN ItemSellScript.itemsell", "tap SELLOK ItemSellScript.SellOKFunc");
+            var alone = Mats().Zip(before, (a, b) => a - b).ToArray();
+            Assert.Equal(1, alone.Count(d => d > 0));
+
+            GSD.ITEM_EQ_INV_ADD(id, 0, 0, 0, 0, 0, 0, 0, 0, false, false, 0, 0);
+            before = Mats();
+            Play.Do("tap ALLSELLBTN AllSellBtnScript.ASellShowWindow Elems=0", "wait 0.5", "tap ALLSELLBTN AllSellBtnScript.AllSellFunc");
+            Assert.Equal(alone, Mats().Zip(before, (a, b) => a - b));
+        }
+    }
+
     [Fact]
     public void LockedOrEquippedItemShowsNoSellButton()
     {

@@ -5,7 +5,7 @@ using Xunit;
 
 public class OnlineTests
 {
-    static void Entered() { Play.Start(); Play.Do("wait 4", "set ENTRYWND/PInputField/Text Text.text=Taro",
+    static void Entered(string name = "Taro") { Play.Start(); Play.Do("wait 4", "set ENTRYWND/PInputField/Text Text.text=" + name,
         "tap ENTRYWND/OKBTN EntryScript.EntryOK"); }
 
     static string Row(int i, string field) => GSD.RANKCONTENT_GL.transform.FindChild("RANKITEM" + i + "/" + field).GetComponent<Text>().text;
@@ -17,20 +17,20 @@ public class OnlineTests
     [Fact]
     public void RankingPostsThePlayerAndShowsEachTabInOrder()
     {
-        Entered();
+        Entered("A");
         Play.Server.Answer("POST", "/Legacy/RankInsupGet.php", "pno=Q1&pname=" + EncryptScript.EncStr("Hanako") +
             "&plv=2&pgold=9000000000000&ptime=3725&pgen=500&peq=6000,3,1,0,0,0,0,0,0,0;");
         PLAYER_C.PL_GOLD = 8000000000000L; PLAYER_C.PL_LV = 900;
         Play.Do("tap RANKBTN WindowScript.SlideLeft GameObjectName=RANKWND", "wait 2");
-        Assert.Equal(EncryptScript.EncStr("Taro"), Play.Server.Rows.Single(r => r["pno"] == PLAYER_C.PL_ID)["pname"]);
-        Assert.Equal(("Hanako Lv.2", "Taro Lv.900"), (Row(0, "RPLAYERNAME"), Row(1, "RPLAYERNAME")));
+        Assert.Equal(EncryptScript.EncStr("A"), Play.Server.Rows.Single(r => r["pno"] == PLAYER_C.PL_ID)["pname"]);
+        Assert.Equal(("Hanako Lv.2", "A Lv.900"), (Row(0, "RPLAYERNAME"), Row(1, "RPLAYERNAME")));
         Assert.Equal("9,000,000,000,000", Row(0, "RPLAYERGOLD"));
         Assert.Equal("01 時間 02 分 05 秒", Row(0, "RPLAYERTIME"));
         Assert.Equal("500 世代目", Row(0, "RSEDAI"));
         Assert.Equal($"現在のあなたの順位は {Play.Server.Rows.Count} 人中 2 位です。", RankText);
 
         Play.Do("tap LVTAB RankScript.LVRANKBTNFUNC", "wait 2");
-        Assert.Equal(("Taro Lv.900", "Hanako Lv.2"), (Row(0, "RPLAYERNAME"), Row(1, "RPLAYERNAME")));
+        Assert.Equal(("A Lv.900", "Hanako Lv.2"), (Row(0, "RPLAYERNAME"), Row(1, "RPLAYERNAME")));
         Assert.Contains(" 1 位です。", RankText);
         Play.Do("tap GENTAB RankScript.GENRANKBTNFUNC", "wait 2");
         Assert.Equal("Hanako Lv.2", Row(0, "RPLAYERNAME"));
