@@ -18,6 +18,7 @@ public static class GameHost
         ("TITLE", new[] { typeof(LoadingTitleScript) }),
         ("GameSetup", new[] { typeof(GameSetupScript) }),
         ("AppCCallBackOBJ", new[] { typeof(AppCCallBackOBJScript), typeof(AppCSetup) }),
+        ("AdfurikunMovieRewardUtility", new[] { typeof(Adfurikun) }),
         ("GAMELOOPS", new[] { typeof(TimeManager), typeof(TimeSave), typeof(PLSAVE_UPDATE), typeof(TextFixScript),
             typeof(ExpFixedText), typeof(ExpUpFixedScript), typeof(FieldTextFixedScript), typeof(AUTOHEAL_SCRIPT),
             typeof(HEAL_MANAGE), typeof(PoisonStanScript), typeof(DeadLoop), typeof(WaitScript),
@@ -77,6 +78,9 @@ public static class GameHost
         GameObject.Find("MOBGROUP").transform.position = new Vector2(1.5f, -1f);
         foreach (var (path, scripts) in Scene)
             foreach (var s in scripts) Add(GameObject.Find(path), s);
+        // The ad SDK's settings: a watched video is reported to ContinueObject.RHOUSYU.
+        var ad = GameObject.Find("AdfurikunMovieRewardUtility").GetComponent<Adfurikun>();
+        (ad.finishTarget, ad.finishMethod) = (GameObject.Find("ContinueOBJ"), "RHOUSYU");
     }
 
     static Component Add(GameObject go, Type script) =>
@@ -141,12 +145,10 @@ public static class GameHost
         else { var p = type.GetProperty(kv[0], all); p.SetValue(target, Convert(kv[1], p.PropertyType)); }
     }
 
-    // A typed word as the inspector would set it: numbers, text, or a scene object by its path.
+    // A typed word as the inspector would set it: numbers or text.
     static object Convert(string value, Type type)
     {
         if (type == typeof(string)) return value ?? "";
-        if (type == typeof(GameObject)) return GameObject.Find(value);
-        if (typeof(Component).IsAssignableFrom(type)) return Add(GameObject.Find(value), type);
         return System.Convert.ChangeType(value, type, System.Globalization.CultureInfo.InvariantCulture);
     }
 

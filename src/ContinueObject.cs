@@ -803,8 +803,6 @@ public class ContinueObject : MonoBehaviour
         // Keeps the screen from dimming while the game is open.
         Screen.sleepTimeout = SleepTimeout.NeverSleep;
 
-        // The ad SDK tells this listener when a reward video was watched to the end.
-        GameObject.Find("AdfurikunMovieRewardUtility").GetComponent<Adfurikun>().onFinishPlaying += RHOUSYU;
         if (PLAYER_C.PL_ERDM == 1)
         {
             Destroy(GameObject.Find("AdfurikunMovieRewardUtility"));

@@ -81,14 +81,14 @@ public static class PLAYER_C {
 	public static int PL_D = -1;
 
 	//----- 保存しない（どこからも変更されない値）
-	//消費・その他カバンの大きさ。コードに値がないので、全消費アイテム(32種)と全その他アイテム(20種)が入る40とした
+	//消費・その他カバンの大きさ。全消費アイテム(32種)も全その他アイテム(20種)も入る40
 	public static int PL_INVSIZE = 40;
 	//装備カバンの最大。L_KABAN_TABLEは大きさ10から引き、50(添字40)が-1で終わる
 	public static int PL_INV_E_MAX = 50;
 	//自然回復の間隔（秒）。AUTOHEAL_SCRIPTの最初の間隔と同じ5秒
 	public static float PL_HP_AUTOT = 5f;
 	public static float PL_TP_AUTOT = 5f;
-	public static int PL_ERDM = 0;			//広告削除（購入はsrc/に無いので0のまま）
+	public static int PL_ERDM = 0;			//広告削除（1で広告なし、動画を見ずに報酬）
 	public static int PL_SYOUGOU = 0;		//称号（設定する処理が無いので0）
 	public static int PL_MONSTER_Z = 0;		//モンスター図鑑数（設定する処理が無いので0）
 

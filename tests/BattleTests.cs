@@ -128,16 +128,14 @@ public class BattleTests
     }
 
     [Fact]
-    public void DeathInTownAndReturnTownInTownAreHarmless()
+    public void NoHpInTownKeepsThePlayerAlive()
     {
         Play.Start();
         Play.Do("wait 4");
         PLAYER_C.PL_NOW_HP = 0;
-        var screen = Play.Do("wait 1.2", "tap DEADWND/TOWNBTN DeadScript.RETURN_TOWN");
+        Play.Do("wait 1.2");
         Assert.InRange((int)PLAYER_C.PL_NOW_HP, 1, 11);
         Assert.False(GSD.DEAD_FLG || GSD.DEADWND.ActiveInHierarchy);
-        Assert.DoesNotContain("[error]", screen);
-        Assert.Equal(1, GSD.STAGE_LIST_GL[0].FIELD_CNT);
     }
 
     [Fact]

@@ -183,7 +183,8 @@ public class CharacterTests
         Assert.Empty(FieldPets());
         Play.Do("tap " + Pet0 + "PetIcon PetScript.PETDELETE_FUNC", "tap PETDELETEWND/OK PetScript.PETDELOK");
         Assert.Empty(GSD.PET_INV_GL);
-        Assert.Contains("PET_INV_GL\t\n", File.ReadAllText(Path.Combine(Play.DataDir, "prefs.txt")) + "\n");
+        Play.Start(again: true);
+        Assert.Empty(GSD.PET_INV_GL);
     }
 
     [Fact]

@@ -81,16 +81,8 @@ public sealed class Server : IDisposable
             var headers = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
             for (string h; (h = ReadLine(s)) != "";)
                 if (h.IndexOf(':') is var k and > 0) headers[h[..k].Trim()] = h[(k + 1)..].Trim();
-            if (headers.TryGetValue("Expect", out var ex) && ex.Contains("100-continue", StringComparison.OrdinalIgnoreCase))
-            { s.Write("HTTP/1.1 100 Continue\r\n\r\n"u8); s.Flush(); }
             var body = new MemoryStream();
-            if (headers.TryGetValue("Transfer-Encoding", out var te) && te.Contains("chunked", StringComparison.OrdinalIgnoreCase))
-            {
-                for (int n; (n = int.Parse(ReadLine(s).Split(';')[0].Trim(), NumberStyles.HexNumber)) > 0; ReadLine(s))
-                    Copy(s, body, n);
-                while (ReadLine(s) != "") { }
-            }
-            else if (headers.TryGetValue("Content-Length", out var cl)) Copy(s, body, int.Parse(cl));
+            if (headers.TryGetValue("Content-Length", out var cl)) Copy(s, body, int.Parse(cl));
 
             var (status, text) = Answer(req[0], req[1], Encoding.UTF8.GetString(body.ToArray()));
             byte[] payload = Encoding.UTF8.GetBytes(text);
@@ -150,7 +142,6 @@ public sealed class Server : IDisposable
                 return (200, $"var;{version};{storeFlag}");
             case "rankinsupget.php":
                 var form = ParseForm(body);
-                foreach (var kv in query) form.TryAdd(kv.Key, kv.Value);
                 if (!form.TryGetValue("pno", out var pno) || pno == "") return (200, "NG");
                 var row = rows.Find(r => Get(r, "pno") == pno);
                 if (row == null) rows.Add(form); else foreach (var kv in form) row[kv.Key] = kv.Value;

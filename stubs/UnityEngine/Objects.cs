@@ -13,8 +13,6 @@ namespace UnityEngine
         internal string objName = "";
         internal bool destroyed;
 
-        public virtual string name { get => objName; set => objName = value; }
-
         // As in Unity, a destroyed object compares equal to null.
         public static bool operator ==(Object a, Object b)
         {
@@ -55,7 +53,7 @@ namespace UnityEngine
             EngineLoop.Index(this, true);
         }
 
-        public override string name
+        public string name
         {
             get => objName;
             set { EngineLoop.Index(this, false); objName = value; EngineLoop.Index(this, true); }
@@ -137,7 +135,7 @@ namespace UnityEngine
         internal GameObject go;
         public GameObject gameObject => go;
         public Transform transform => go.transform;
-        public override string name { get => go.name; set => go.name = value; }
+        public string name { get => go.name; set => go.name = value; }
         public T GetComponent<T>() => go.GetComponent<T>();
         internal override bool IsGone => destroyed || go.destroyed;
 

@@ -37,13 +37,12 @@ namespace UnityEngine
 
     public static class ColorUtility
     {
-        // "#RRGGBB" or "#RRGGBBAA".
+        // "#RRGGBBAA".
         public static bool TryParseHtmlString(string s, out Color color)
         {
             color = new Color();
-            if (s == null || s.Length != 7 && s.Length != 9 || s[0] != '#' ||
+            if (s == null || s.Length != 9 || s[0] != '#' ||
                 !uint.TryParse(s.Substring(1), NumberStyles.HexNumber, null, out uint v)) return false;
-            if (s.Length == 7) v = v << 8 | 0xFF;
             color = new Color((v >> 24) / 255f, (v >> 16 & 0xFF) / 255f, (v >> 8 & 0xFF) / 255f, (v & 0xFF) / 255f);
             return true;
         }

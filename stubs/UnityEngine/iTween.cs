@@ -20,13 +20,11 @@ public static class iTween
 
     public static void ShakePosition(GameObject target, Hashtable args) { }
 
-    // Target in world space: "position", or "x"/"y"/"z" for single axes.
+    // Target "x" in world space.
     public static void MoveTo(GameObject target, Hashtable args)
     {
-        var p = args["position"] is Vector3 v ? v : target.transform.position;
-        if (args["x"] != null) p.x = Convert.ToSingle(args["x"]);
-        if (args["y"] != null) p.y = Convert.ToSingle(args["y"]);
-        if (args["z"] != null) p.z = Convert.ToSingle(args["z"]);
+        var p = target.transform.position;
+        p.x = Convert.ToSingle(args["x"]);
         target.transform.position = p;
     }
 }
