@@ -1,8 +1,6 @@
 /// <summary>
-/// The slot of GSD.ALS_LIST_BUFF that sell-all credits an equipment kind's material to; slots 0-5
-/// are 0 grass, 1 wood, 2 cloth, 3 iron, 4 stone, 5 soul. AllSellBtnScript picks the name by kind
-/// (0 WD, 1 IR, 2 CL, 3 GR, 4 SO, 5 KIKUMU), so each kind gives the material that selling it
-/// alone gives: 0 iron, 1 stone, 2 wood, 3 grass, 4 cloth, 5 soul.
+/// The slot of GSD.ALS_LIST_BUFF (0 grass, 1 wood, 2 cloth, 3 iron, 4 stone, 5 soul) that sell-all
+/// credits the material of the equipment kind that AllSellBtnScript names by each value.
 /// </summary>
 public enum Elements
 {
