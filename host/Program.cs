@@ -59,7 +59,7 @@ public static class GameHost
         EngineLoop.SceneLoader = LoadScene;
         EngineLoop.PrefabLoader = (path, prefab) =>
         {
-            foreach (var (name, scripts) in Prefabs.Where(p => p.path == path || p.path.EndsWith("/") && path.StartsWith(p.path)))
+            foreach (var (_, scripts) in Prefabs.Where(p => p.path == path || p.path.EndsWith("/") && path.StartsWith(p.path)))
                 foreach (var s in scripts) Add(prefab, s);
         };
         Add(GameObject.Find("LoadingOBJ"), typeof(LoadingOBJ));

@@ -3,7 +3,6 @@
 // the video was watched to the end, calling the method that the component's settings name on the
 // scripts of the object they name, as the SDK's message would.
 using System;
-using System.Reflection;
 using UnityEngine;
 
 public sealed class Adfurikun : MonoBehaviour
@@ -15,7 +14,6 @@ public sealed class Adfurikun : MonoBehaviour
     public void playMovieReward()
     {
         Console.WriteLine("[Adfurikun] reward video watched to the end");
-        foreach (var c in finishTarget.components.ToArray())
-            c.GetType().GetMethod(finishMethod, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance)?.Invoke(c, null);
+        finishTarget.SendMessage(finishMethod);
     }
 }

@@ -2,7 +2,6 @@
 // as the SDK keeps it on the device, and the SDK's setup, which reports to the callback object
 // of the scene (the component beside it) that setup has finished.
 using System;
-using System.Reflection;
 using UnityEngine;
 
 public static class AppC
@@ -26,7 +25,6 @@ public sealed class AppCSetup : MonoBehaviour
 {
     void Start()
     {
-        foreach (var c in gameObject.components.ToArray())
-            c.GetType().GetMethod("FinishedSetupAppC", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance)?.Invoke(c, new object[] { true });
+        gameObject.SendMessage("FinishedSetupAppC", true);
     }
 }

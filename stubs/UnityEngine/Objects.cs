@@ -5,12 +5,12 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 
 namespace UnityEngine
 {
     public class Object
     {
-        internal string objName = "";
         internal bool destroyed;
 
         // As in Unity, a destroyed object compares equal to null.
@@ -39,6 +39,7 @@ namespace UnityEngine
     public sealed class GameObject : Object
     {
         internal readonly List<Component> components = new List<Component>();
+        internal string objName = "";
         internal bool inScene, active = true;
         Transform tr;
 
@@ -80,6 +81,13 @@ namespace UnityEngine
         }
 
         internal Component FindComponent(Type t) => components.FirstOrDefault(c => t.IsInstanceOfType(c));
+
+        // As Unity's SendMessage: the method of that name is called on each of the object's scripts that has it.
+        internal void SendMessage(string method, params object[] args)
+        {
+            foreach (var c in components.ToArray())
+                c.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance)?.Invoke(c, args);
+        }
 
         // Path "A/B/C" or "name": an existing object whose path ends with those names, an active
         // one first; else it is made, below the longest part of the path that exists.
