@@ -24,10 +24,10 @@ public class AUTOHEAL_SCRIPT : MonoBehaviour
             ibuff = GSD.NOW_STATUS_GET("HPAUTO");
             if(ibuff < 0)
             {
-                // A negative value drains, but a drain never leaves HP below 1. For example, HP 4
-                // with HPAUTO -3 ends at 1. TP follows the same rule.
+                // A negative value drains, but a drain never leaves HP below 1. For example, HP 5
+                // with HPAUTO -3 ends at 2, and HP 2 ends at 1. TP follows the same rule.
                 PLAYER_C.PL_NOW_HP -= ibuff * -1;
-                if(Mathf.Abs(ibuff) >= PLAYER_C.PL_NOW_HP)
+                if(PLAYER_C.PL_NOW_HP < 1)
                 {
                     PLAYER_C.PL_NOW_HP = 1;
                 }
@@ -50,7 +50,7 @@ public class AUTOHEAL_SCRIPT : MonoBehaviour
                 {
 
                     PLAYER_C.PL_NOW_TP -= ibuff * -1;
-                    if (Mathf.Abs(ibuff) >= PLAYER_C.PL_NOW_TP)
+                    if (PLAYER_C.PL_NOW_TP < 1)
                     {
                         PLAYER_C.PL_NOW_TP = 1;
                     }

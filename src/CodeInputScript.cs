@@ -65,6 +65,8 @@ public class CodeInputScript : MonoBehaviour {
 		
 		yield return www;
 		
+		// A second press that was sent before the first reply came in pays nothing again.
+		if (PLAYER_C.OIHR_F == 1) yield break;
 		string retstr = www.text;
 		if (retstr.IndexOf ("OK") > -1) {
 			PLAYER_C.PL_LEGACY = (int)PLAYER_C.PL_LEGACY + 2000;

@@ -1554,7 +1554,7 @@ public static class GSD {
 					C_INV_LIST_GL.Add(new CONSUME_INV_C(itemid, itemcnt));
 					addflg = true;
 				} else {
-					addflg = true;
+					addflg = false;
 				}
 				break;
 			case 2:
@@ -1562,7 +1562,7 @@ public static class GSD {
 					O_INV_LIST_GL.Add(new ITEM_INV_C(itemid, itemcnt));
 					addflg = true;
 				} else {
-					addflg = true;
+					addflg = false;
 				}
 				break;
 			}
@@ -2330,7 +2330,7 @@ public static class GSD {
 			5, 1, 0, 101, 121000, "爪のような形になっている剣。鋭い斬撃を繰り出せる。"
 			, 1, 1, 8.8f, false, 7, 45, 0.9f, 8, 100));
 		ITEMDIC.Add("0061", new ITEM_C("0061", "バジリスク",
-			5, 5, 0, 127, 136000, "強力な毒が塗り込んである斧。"
+			5, 1, 0, 127, 136000, "強力な毒が塗り込んである斧。"
 			, 1, 1, 10.5f, false, 8, 30, 1.1f, 9, 100));
 		ITEMDIC.Add("0062", new ITEM_C("0062", "オーガハンマー",
 			5, 1, 0, 238, 157000, "破壊力がとても高いハンマー。"
@@ -2761,7 +2761,7 @@ public static class GSD {
 			10, 1, 5, 120, 32746298, "忘却の彼方に葬り去られた、ある森の瞑想曲の記憶。"
 			, 1, 1, 5f, false, 35, 2, 1f, 99, 1));
 		ITEMDIC.Add("0350", new ITEM_C("0350", "虹",
-			10, 1, 4, 115, 39500000, "六天宝の一つ。空に虹が架かっている。"
+			10, 1, 5, 115, 39500000, "六天宝の一つ。空に虹が架かっている。"
 			, 0, 1, 4.9f, false, 11, 2, 1f, 99, 0));
 		//呪いのアクセサリー
 		ITEMDIC.Add("4500", new ITEM_C("4500", "ライトニングリング",

@@ -318,8 +318,6 @@ public static class GatyaSetScript//静的クラス
 		GSD.R3_G2.Add ("0170");
 		GSD.R3_G2.Add ("0172");
 		GSD.R3_G2.Add ("0173");
-		GSD.R3_G2.Add ("0172");
-		GSD.R3_G2.Add ("0173");
 		GSD.R3_G2.Add ("0174");
 		GSD.R3_G2.Add ("0175");
 		GSD.R3_G2.Add ("0200");

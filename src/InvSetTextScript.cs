@@ -386,6 +386,7 @@ public class InvSetTextScript : MonoBehaviour {
                         else
                         {
                             GSD.SELLBTN_TR.localScale = new Vector2(0, 0);
+                            StarSet(e_item.ITEM_RARE);
                         }
                         GSD.SCBTN.localScale = new Vector2(0, 0);
                     }

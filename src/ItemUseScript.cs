@@ -93,9 +93,9 @@ public class ItemUseScript : MonoBehaviour
 
                 break;
             case "0005":
-                // The base HP is passed as the amount, and the potion boost still applies on top,
-                // so this can fully heal even when current max HP is above the base.
-                KAIHUKU(0, GSD.BASE_HP);
+                // The current max HP (gear and skills included) is passed as the amount, so this
+                // always heals fully; KAIHUKU clamps the potion boost back to the max.
+                KAIHUKU(0, GSD.NOW_STATUS_GET("HP"));
                 break;
 
             //消費(TP)
@@ -958,9 +958,8 @@ public class ItemUseScript : MonoBehaviour
                 {
                     PLAYER_C.PL_NOW_HP = GSD.NOW_STATUS_GET("HP");
                 }
-                // The second boost is applied to the already-boosted HP amount. With POTION at 10
-                // and value 2000, HP gets 2200 and TP gets 2420.
-                value = Mathf.FloorToInt(value * (1f + GSD.NOW_STATUS_GET("POTION") / 100f));
+                // TP gets the same boosted amount as HP. With POTION at 10 and value 2000, both
+                // get 2200.
                 PLAYER_C.PL_NOW_TP += value;
                 if (PLAYER_C.PL_NOW_TP >= GSD.NOW_STATUS_GET("TP"))
                 {

@@ -13,9 +13,9 @@ void Update()
 dtime -= Time.deltaTime;
     if (dtime< 0.0f)
 {
-// Update keeps running until Destroy, so a new DeleteIE starts on every frame after dtime goes
-// below zero.
+// The exit animation starts once: Update stops here, and DeleteIE runs on until Destroy.
 StartCoroutine(DeleteIE());
+enabled = false;
 }
 
 }

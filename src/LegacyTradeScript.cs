@@ -58,8 +58,9 @@ public class LegacyTradeScript : MonoBehaviour
                         PLAYER_C.PL_ADDPOP = PLAYER_C.PL_ADDPOP + 0.1f;
                         GameObject.Find("PopValueT").GetComponent<Text>().text = (GSD.MOBPOPUP - (float)PLAYER_C.PL_ADDPOP).ToString("F1") + " 秒";
                         // Index is tenths of a second saved; for example, PL_ADDPOP 0.3 gives
-                        // index 3. FloorToInt on a float sum like 0.1+0.1+0.1 can land one below.
-                        int i2 = Mathf.FloorToInt((float)PLAYER_C.PL_ADDPOP * 10);
+                        // index 3. It is rounded, as a float sum like 0.1+0.1+0.1 can land just
+                        // below the tenth.
+                        int i2 = Mathf.RoundToInt((float)PLAYER_C.PL_ADDPOP * 10);
                         GameObject.Find("LTRITEM6/BuyBTN").GetComponent<LegacyTradeScript>().Svalue = GSD.L_YOBI_TABLE[i2];
                         GameObject.Find("LTRITEM6/MATERIAL/IMG01/Count").GetComponent<Text>().text = " x " + GSD.L_YOBI_TABLE[i2].ToString();
                         buyflg = true;

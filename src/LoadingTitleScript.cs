@@ -32,9 +32,9 @@ public class LoadingTitleScript : MonoBehaviour
             {
                 PHPsplit = sbuff.Split(';');
                 GameObject.Find("NowVar").GetComponent<Text>().text = "現在のバージョン：" + GSD.NOW_VER;
-                // This reads PHPsplit[1] without a length check, so a reply with no ';' throws
-                // here.
-                GameObject.Find("ServVar").GetComponent<Text>().text = "最新のバージョン：" + PHPsplit[1];
+                // A reply with no ';' has no latest version to show.
+                if (PHPsplit.Length >= 2)
+                    GameObject.Find("ServVar").GetComponent<Text>().text = "最新のバージョン：" + PHPsplit[1];
 
                 // If field 2 contains a "1", STOREFLG is turned off.
                 if (PHPsplit.Length >= 3 && (PHPsplit[2].IndexOf("1") > -1))

@@ -74,11 +74,11 @@ public class MOB_INSTANTIATE : MonoBehaviour
             }
             else
             {
-                // The int Range has an exclusive upper bound, so the last list entry is never
-                // picked. After 2000 tries that all hit a boss, that boss is used.
+                // Any entry can be picked; a boss is picked again. After 2000 tries that all hit a
+                // boss, that boss is used.
                 for(int i = 0;i < 2000; i++)
                 {
-                    randi = UnityEngine.Random.Range(0, GSD.MOBC_LIST_GL.Count - 1);
+                    randi = UnityEngine.Random.Range(0, GSD.MOBC_LIST_GL.Count);
                     GSD.MOBC_GL = GSD.MOBC_LIST_GL[randi];
                     if (GSD.MOBC_GL.MOB_ELEM != 2)
                         break;
@@ -104,7 +104,7 @@ public class MOB_INSTANTIATE : MonoBehaviour
             {
                 for (int i = 0; i < 2000; i++)
                 {
-                    randi = UnityEngine.Random.Range(0, GSD.MOBC_LIST_GL.Count - 1);
+                    randi = UnityEngine.Random.Range(0, GSD.MOBC_LIST_GL.Count);
                     GSD.MOBC_GL = GSD.MOBC_LIST_GL[randi];
                     if (GSD.MOBC_GL.MOB_ELEM != 2)
                         break;

@@ -425,7 +425,7 @@ public class TradeMenuChangeScript : MonoBehaviour {
 				UnityEngine.GameObject.Find("LTRITEM2/BuyBTN").GetComponent<LegacyTradeScript>().Svalue = GSD.L_KABAN_TABLE[ka];
 				UnityEngine.GameObject.Find("LTRITEM2/MATERIAL/IMG01/Count").GetComponent<UnityEngine.UI.Text>().text = " x " +  GSD.L_KABAN_TABLE[ka];
 				// The pop bonus is indexed in tenths, so an ADDPOP of 0.5 reads entry 5.
-				ka = Mathf.FloorToInt((float)PLAYER_C.PL_ADDPOP * 10);
+				ka = Mathf.RoundToInt((float)PLAYER_C.PL_ADDPOP * 10);
 				UnityEngine.GameObject.Find("LTRITEM6/BuyBTN").GetComponent<LegacyTradeScript>().Svalue = GSD.L_YOBI_TABLE[ka];
 				UnityEngine.GameObject.Find("LTRITEM6/MATERIAL/IMG01/Count").GetComponent<UnityEngine.UI.Text>().text = " x " +  GSD.L_YOBI_TABLE[ka];
 				break;

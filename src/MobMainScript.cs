@@ -248,12 +248,12 @@ public class MobMainScript : MonoBehaviour {
 				}else{
 					atkelembuff = 0;
 				}
-				// atkcountelem is never reset for a boss, so after its first double attack a boss
-				// keeps sending 2 on every later attack.
 				if(MOBELEM == 2){
 					//ボスは本気を出して同期間2回攻撃してくる
 					if(50 >= Random.Range(0,101)){
 						atkcountelem = 2;
+					}else{
+						atkcountelem = 1;
 					}
 				}else{
 					atkcountelem = 1;
@@ -727,7 +727,6 @@ public class MobMainScript : MonoBehaviour {
 						}
 					}
 				}else{
-					Destroy (exs);
 				
 				}
 

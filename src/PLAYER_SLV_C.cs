@@ -43,7 +43,7 @@ public static class PLAYER_SLV_C {
 		string[] tempAlist = Result.Split (',');
 		S_ATK_ARRAY = new int[GSD.SKILL_ALL_COUNT];
 		if (tempAlist.Length > 1) {
-			for (int i = 0; i < GSD.SKILL_ALL_COUNT; i++) {
+			for (int i = 0; i < GSD.SKILL_ALL_COUNT && i < tempAlist.Length; i++) {
 				if (tempAlist [i] == string.Empty) {
 					tempAlist [i] = "0";
 				}
@@ -65,7 +65,7 @@ public static class PLAYER_SLV_C {
 		tempAlist = Result.Split (',');
 		S_HL_ARRAY = new int[GSD.SKILL_ALL_COUNT];
 		if (tempAlist.Length > 1) {
-			for (int i = 0; i < GSD.SKILL_ALL_COUNT ; i++) {
+			for (int i = 0; i < GSD.SKILL_ALL_COUNT && i < tempAlist.Length; i++) {
 				if (tempAlist [i] == string.Empty) {
 					tempAlist [i] = "0";
 				}
@@ -86,7 +86,7 @@ public static class PLAYER_SLV_C {
 		tempAlist = Result.Split (',');
 		S_PS_ARRAY = new int[GSD.SKILL_ALL_COUNT];
 		if (tempAlist.Length > 1) {
-			for (int i = 0; i < GSD.SKILL_ALL_COUNT; i++) {
+			for (int i = 0; i < GSD.SKILL_ALL_COUNT && i < tempAlist.Length; i++) {
 				if (tempAlist [i] == string.Empty) {
 					tempAlist [i] = "0";
 				}

@@ -133,8 +133,8 @@ public class RankScript : MonoBehaviour {
        StartCoroutine(PRANKGETIE());
    }
    /// <summary>
-   /// Fills in the player's own rank line; the reply is rank;total, and an NG or an HTML error
-   /// yields an empty line.
+   /// Fills in the player's own rank line; the reply is rank;total, and an NG, an HTML error or a
+   /// reply without ';' (a failed request) yields an empty line.
    /// </summary>
    public IEnumerator PRANKGETIE()
    {  yield return new WaitForSeconds(0.7f);
@@ -145,7 +145,7 @@ public class RankScript : MonoBehaviour {
        if (retbuff.IndexOf("NG") == -1)
        {
            string[] arrays = retbuff.Split(';');
-           if (arrays[0].IndexOf("<br") > -1)
+           if (arrays[0].IndexOf("<br") > -1 || arrays.Length < 2)
            {
                ((Text)GSD.RANKWND.transform.FindChild("RANKITEMGROUP/RankText").GetComponent<Text>()).text = string.Empty;
            }

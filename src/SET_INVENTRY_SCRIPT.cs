@@ -807,8 +807,7 @@ public class SET_INVENTRY_SCRIPT : MonoBehaviour
     /// <summary>
     /// Sets the chosen slot INVNO_GL as the only equipped item of the current element. The first
     /// pass clears every matching item's equipped flag, and the second pass sets it on the chosen
-    /// one. The names are written at counta, the count of matching items seen so far, while colours
-    /// and lock icons use i. The two only agree when every item in the list matches the element.
+    /// one. Names, colours and lock icons are written at i, the row that SETEQUIPINV gave the item.
     /// </summary>
     public void EQ_EMARKSET()
 
@@ -846,11 +845,15 @@ public class SET_INVENTRY_SCRIPT : MonoBehaviour
 
                     if (biTEMS[i].PLUSVALUE >= 1)
 
-                        E_NAMETEXT[counta].text = itembuff1.ITEM_NAME + " + " + biTEMS[i].PLUSVALUE.ToString();
+                        E_NAMETEXT[i].text = itembuff1.ITEM_NAME + " + " + biTEMS[i].PLUSVALUE.ToString();
+
+                    else if (biTEMS[i].PLUSVALUE < 0)
+
+                        E_NAMETEXT[i].text = itembuff1.ITEM_NAME + " - " + Mathf.Abs(biTEMS[i].PLUSVALUE).ToString();
 
                     else
 
-                        E_NAMETEXT[counta].text = itembuff1.ITEM_NAME;
+                        E_NAMETEXT[i].text = itembuff1.ITEM_NAME;
 
 
 
@@ -912,7 +915,7 @@ public class SET_INVENTRY_SCRIPT : MonoBehaviour
 
                         {
 
-                            E_NAMETEXT[counta].text = "[E] " + itembuff1.ITEM_NAME + " + " + biTEMS[i].PLUSVALUE.ToString();
+                            E_NAMETEXT[i].text = "[E] " + itembuff1.ITEM_NAME + " + " + biTEMS[i].PLUSVALUE.ToString();
 
                             E_NAMETEXT[i].color = new Color(0.2f, 0.5f, 0.5f);
 
@@ -921,7 +924,7 @@ public class SET_INVENTRY_SCRIPT : MonoBehaviour
                         else
                         {
 
-                            E_NAMETEXT[counta].text = "[E] " + itembuff1.ITEM_NAME;
+                            E_NAMETEXT[i].text = "[E] " + itembuff1.ITEM_NAME + (biTEMS[i].PLUSVALUE < 0 ? " - " + Mathf.Abs(biTEMS[i].PLUSVALUE).ToString() : "");
 
                             E_NAMETEXT[i].color = new Color(0.2f, 0.5f, 0.5f);
 
@@ -1073,8 +1076,8 @@ public class SET_INVENTRY_SCRIPT : MonoBehaviour
 
 
     /// <summary>
-    /// Removes a consumable but calls INVSAVE(2), the same save used by the other-items list, not 0
-    /// as in the other consumable paths.
+    /// Removes a consumable and saves the consumable list (INVSAVE(0)), as the other consumable
+    /// paths do.
     /// </summary>
     public void C_DELETECHECK(int no)
 
@@ -1082,7 +1085,7 @@ public class SET_INVENTRY_SCRIPT : MonoBehaviour
 
         GSD.C_INV_LIST_GL.Remove(GSD.C_INV_LIST_GL[no]);
 
-        INVITEM_SAVE.INVSAVE(2);
+        INVITEM_SAVE.INVSAVE(0);
 
     }
 
@@ -1510,14 +1513,14 @@ public class SET_INVENTRY_SCRIPT : MonoBehaviour
         string bgobj2 = "EQ_DETAILBTN";
 
         string itt = string.Empty;
-        // Row i of the panel is filled from GCIV[i], so the panel objects EQN0.., EQ_DETAILBTN0..
-        // and EQALL_RL_IMGLIST must have at least as many rows as there are non-empty entries.
-        for (int i = 0; i < GCIV.Count; i++)
+        // Each row i of the panel (EQN0.., EQ_DETAILBTN0.., EQALL_RL_IMGLIST) is filled from GCIV[i].
+        for (int i = 0; i < GSD.EQALL_RL_IMGLIST.Length; i++)
 
         {
-            // Entries whose item fails ITEMSHOW have their row blanked and their detail button
-            // given ID "0000", so an earlier ranked player's gear does not stay visible.
-            if (GSD.ITEMSHOW(GCIV[i].ID))
+            // Rows past the entries, and entries whose item fails ITEMSHOW, have their row blanked
+            // and their detail button given ID "0000", so an earlier ranked player's gear does not
+            // stay visible.
+            if (i < GCIV.Count && GSD.ITEMSHOW(GCIV[i].ID))
             {
                 bsitembuff1 = GSD.ITEMDIC[GCIV[i].ID];
 

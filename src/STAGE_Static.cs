@@ -7,10 +7,9 @@ public static class STAGE_Static {
 	/// <summary>
 	/// Fills GSD.MOBDIC and GSD.MOBRES_LIST_GL. Runs after STAGE_GET, and builds the monsters of
 	/// each stage from that stage's entry: two ordinary monsters (MOB_ELEM 0, and 1 which drops
-	/// double materials) and the boss (MOB_ELEM 2) last, because MOB_INSTANTIATE never picks the
-	/// last entry at random. Stats are set from the stage's LV_MIN; MobMainScript then grows HP and
-	/// EXP with each monster's level. The beast's attacks can poison and the boss's can stun
-	/// (PLayerScript reads attack element 1 as poison, 2 as stun).
+	/// double materials) and the boss (MOB_ELEM 2). Stats are set from the stage's LV_MIN;
+	/// MobMainScript then grows HP and EXP with each monster's level. The beast's attacks can
+	/// poison and the boss's can stun (PLayerScript reads attack element 1 as poison, 2 as stun).
 	/// </summary>
 	public static void MOBGET(){
 		GSD.MOBDIC = new List<MOB_C> ();

@@ -99,7 +99,8 @@ public class SkillLvUpScript : MonoBehaviour
                         }else
                         {
                             // In batches, the display refreshes on i == 9, which assumes Count is
-                            // 10. Other batch sizes refresh only if the points run out.
+                            // 10. Other batch sizes refresh only if the points run out or the
+                            // level cap is hit.
                             if (i == 9)
                             {
                                 SET_PARAMETER_SCRIPT SPS = new SET_PARAMETER_SCRIPT();
@@ -114,6 +115,12 @@ public class SkillLvUpScript : MonoBehaviour
                         {
                             GSD.NotAudio.Play();
                             GSD.COGL_SCRIPT.InstantText("レベルアップの限界値です。");
+                        }
+
+                        if (Count != 1)
+                        {
+                            SET_PARAMETER_SCRIPT SPS = new SET_PARAMETER_SCRIPT();
+                            SPS.SKILL_VALUE_SET();
                         }
 
                     }

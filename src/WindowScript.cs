@@ -60,9 +60,9 @@ public class WindowScript : MonoBehaviour
                         // Material count grows 4 per accessible stage from a base of 30; for
                         // example PL_ACC_STAGE 3 gives 30 + 12 = 42 of each material.
                         GSD.MOVIE_MATGET = MATBASE + (int)PLAYER_C.PL_ACC_STAGE * 4;
-                        // Random.Range with ints excludes the upper bound, so the stone reward is
-                        // 5 to 19 although the text shows 5～20.
-                        GSD.MOVIE_LSGET = UnityEngine.Random.Range(5, 20);
+                        // Random.Range with ints excludes the upper bound, so 21 gives the 5～20
+                        // stones that the text shows.
+                        GSD.MOVIE_LSGET = UnityEngine.Random.Range(5, 21);
                         GSD.MOVIEWND.transform.FindChild("MHOUSYU").GetComponent<Text>().text = "・6種類の素材 各" + GSD.MOVIE_MATGET + "個\n・レガシーストーン 5～20個ランダム";
                         // The reward panel is shown and hidden by scale, not SetActive, so it
                         // stays active; the two confirm buttons swap the same way.
@@ -73,9 +73,9 @@ public class WindowScript : MonoBehaviour
                     else
                     {
                         GSD.DOUGA_FLG = 1;
-                        // Integer Random.Range excludes the upper bound, so this gives 5 to 11
-                        // orbs while the text says 5 ～ 12.
-                        GSD.MOVIE_ORBGET = UnityEngine.Random.Range(5, 12);
+                        // Integer Random.Range excludes the upper bound, so this gives the 5 ～ 12
+                        // orbs that the text says.
+                        GSD.MOVIE_ORBGET = UnityEngine.Random.Range(5, 13);
                         GSD.MOVIEWND.transform.FindChild("MHOUSYU").GetComponent<Text>().text = "・オーブ 5 ～ 12 個";
                         GSD.MOVIEWND.transform.FindChild("MovieOK").transform.localScale = new Vector2(0, 0);
                         GSD.MOVIEWND.transform.FindChild("MovieOK2").transform.localScale = new Vector2(1, 1);

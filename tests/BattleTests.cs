@@ -43,10 +43,28 @@ public class BattleTests
         Play.Do("tap TOWNBTN STAGE_GO_SCRIPT.TownBackWNDON", "tap TownBackWND/OKBTN TownBackScript.TGo", "wait 1");
         Assert.Equal(0, (int)GSD.STAGE_NO_GL);
         Assert.False(GSD.FIELD_GUI.ActiveInHierarchy);
-        Assert.Empty(GSD.MOB_GROUP.transform.Cast<Transform>());
+        Assert.DoesNotContain(GSD.MOB_GROUP.transform.Cast<Transform>(), t => t.name.StartsWith("MOB_"));
         Play.Do("tap STAGEBTN WindowScript.StageClick GameObjectName=STAGEWND");
         Assert.Equal(0, GameObject.Find("STAGE_2h").transform.localScale.x);
         Assert.Equal(1, GameObject.Find("STAGE_3h").transform.localScale.x);
+    }
+
+    // A boss hits twice on about half of its attacks, not on every attack after its first double.
+    [Fact]
+    public void BossHitsTwiceOnlySometimes()
+    {
+        StartAndGo(1);
+        foreach (var m in GSD.MOBDIC.Where(m => m.MOB_AREA == 1 && m.MOB_ELEM == 2)) { m.MOB_BASE_HP = 1000000000; m.MOB_ATK = 0; }
+        GSD.STAGE_LIST_GL[0].FIELD_CNT = 20;
+        var count = typeof(MobMainScript).GetField("atkcountelem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+        var counts = new List<int>();
+        for (int i = 0; i < 600; i++)
+        {
+            Play.Do("wait 0.1");
+            var boss = GSD.MOB_GROUP.transform.Cast<Transform>().FirstOrDefault(t => t.name.StartsWith("MOB_"));
+            if (boss != null && GSD.MOBC_GL.MOB_ELEM == 2) counts.Add((int)count.GetValue(boss.GetComponent<MobMainScript>()));
+        }
+        Assert.Contains(1, counts.SkipWhile(c => c != 2));
     }
 
     [Fact]

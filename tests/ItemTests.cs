@@ -64,12 +64,16 @@ public class ItemTests
     {
         Play.Start();
         Play.Do("wait 4");
-        foreach (var id in new[] { "0013", "0015", "0016", "0020" }) GSD.ITEM_INV_ADD(id, 1);
+        foreach (var id in new[] { "0005", "0013", "0015", "0016", "0020" }) GSD.ITEM_INV_ADD(id, 1);
         long gold = PLAYER_C.PL_GOLD;
         Play.Do(OpenBag, "wait 0.5");
         PLAYER_C.PL_NOW_HP = 100;
         Use("0001");
         Assert.InRange((int)PLAYER_C.PL_NOW_HP, 200, 210);
+        PLAYER_SLV_C.S_PS_ARRAY[0] = 2;   // max HP 100 above the base
+        PLAYER_C.PL_NOW_HP = 1;
+        Use("0005");
+        Assert.Equal(GSD.NOW_STATUS_GET("HP"), (int)PLAYER_C.PL_NOW_HP);
         var screen = Use("0013") + Use("0015") + Use("0016") + Use("0020");
         Assert.Equal(29, Count("0001"));
         Assert.Equal(1, (int)PLAYER_C.PL_STATUSPOINT);

@@ -34,9 +34,11 @@ public class OnlineTests
         Play.Do("tap GENTAB RankScript.GENRANKBTNFUNC", "wait 2");
         Assert.Equal("Hanako Lv.2", Row(0, "RPLAYERNAME"));
 
-        var screen = Play.Do("tap RANKWND/RANKITEMGROUP/ScrollView/Viewport/Content/RANKITEM0/PlayerDetailBtn RankEqDetailBtnScript.EQSHOW",
+        var screen = Play.Do("tap RANKWND/RANKITEMGROUP/ScrollView/Viewport/Content/RANKITEM1/PlayerDetailBtn RankEqDetailBtnScript.EQSHOW",
+            "tap RANKWND/RANKITEMGROUP/ScrollView/Viewport/Content/RANKITEM0/PlayerDetailBtn RankEqDetailBtnScript.EQSHOW",
             "tap EQ_DETAILBTN0 EQDetailBtnScript.EQTAP");
         Assert.Contains("[EQUIPALLWND/PLAYERPRATE/PLAYERPRATE2/PLAYERNAMES_RANK] Hanako", screen);
+        Assert.Equal("", GameObject.Find("EQN1").GetComponent<Text>().text);   // A's armour row, blank for Hanako
         Assert.Equal(GSD.ITEMDIC["6000"].ITEM_NAME + "+3", GSD.eg_ItemText[0].text);
         Assert.True(GSD.EQDETAILWND.ActiveInHierarchy);
     }
@@ -145,7 +147,7 @@ public class OnlineTests
         Play.Do("tap MOVIEICONS2 WindowScript.SlideLeft GameObjectName=MOVIEWND EVENT_FLG=5", "tap MOVIEWND/MovieOK2 MoviePlayScript.MoviePlay2",
             "tap MENUBTN WindowScript.SlideLeft GameObjectName=MENUWND");
         Assert.Equal((int)GSD.MOVIE_ORBGET, (int)PLAYER_C.PL_ORBK);
-        Assert.InRange((int)PLAYER_C.PL_ORBK, 5, 11);
+        Assert.InRange((int)PLAYER_C.PL_ORBK, 5, 12);
         Assert.False(GSD.MOVIEICONS2.ActiveInHierarchy);
     }
 }

@@ -102,6 +102,21 @@ public class StartTests
         Assert.False(GSD.ENTRYWND.ActiveInHierarchy);
     }
 
+    // A save written when the game had fewer skills loads, the newer skills at level 0.
+    [Fact]
+    public void SaveWithFewerSkillsLoads()
+    {
+        Play.Start();
+        Play.Do("wait 4");
+        PlayerPrefs.SetString("S_ATK_ARRAY", "2,1");
+        PlayerPrefs.SetString("S_HL_ARRAY", "3,0");
+        PlayerPrefs.SetString("S_PS_ARRAY", "4,0");
+        PlayerPrefs.Save();
+        Play.Start(again: true);
+        Assert.Equal((2, 3, 4), (PLAYER_SLV_C.S_ATK_ARRAY[0], PLAYER_SLV_C.S_HL_ARRAY[0], PLAYER_SLV_C.S_PS_ARRAY[0]));
+        Assert.Equal(0, PLAYER_SLV_C.S_PS_ARRAY[GSD.SKILL_ALL_COUNT - 1]);
+    }
+
     [Fact]
     public void ReturnAfterAWhileOffersTheExpBonus()
     {
