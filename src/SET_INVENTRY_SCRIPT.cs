@@ -815,8 +815,6 @@ public class SET_INVENTRY_SCRIPT : MonoBehaviour
 
         int invsize = (int)PLAYER_C.PL_EQINVSIZE;
 
-        int counta = 0;
-
         int EQElem = GSD.EQ_ELEM_GL;
 
         string ss = string.Empty;
@@ -877,8 +875,6 @@ public class SET_INVENTRY_SCRIPT : MonoBehaviour
 
                     E_NAMETEXT[i].color = new Color(0.2f, 0.2f, 0.2f);
 
-                    counta++;
-
 
 
                 }
@@ -888,8 +884,6 @@ public class SET_INVENTRY_SCRIPT : MonoBehaviour
         }
 
 
-
-        counta = 0;
 
         for (int i = 0; i < invsize; i++)
 
@@ -954,8 +948,6 @@ public class SET_INVENTRY_SCRIPT : MonoBehaviour
 
 
                     }
-
-                    counta++;
 
                 }
 
