@@ -37,7 +37,6 @@ public class ContinueObject : MonoBehaviour
 
         // The 30 zeros must be in place before FLG_LOAD so the load can write by index.
         GSD.FLG_LIST = new List<int>();
-        // The 30 zeros must be in place before FLG_LOAD so the load can write by index.
         for (int i = 0; i < 30; i++)
         {
             GSD.FLG_LIST.Add(0); //空の数値を入れ、0番目以外を利用率0にする
