@@ -8,8 +8,6 @@ public class ContinueObject : MonoBehaviour
 
     GameObject MBUFF = null; //dmタイム格納データ
 
-    GameObject MATBUFF = null;
-    
     bool syokai; //初回起動かどうか
 
     void Start()
