@@ -846,10 +846,8 @@ public class ContinueObject : MonoBehaviour
                 List<ITEM_INV_C> _PssyOther = new List<ITEM_INV_C>();
 
                 {//消費ランダムセット
-                    ITEM_C _integer;
                     int _cntv = 0;
                     int _cnt = 0;
-                    int _cnt2 = 0;
 
                     // Picking is done by position in ITEMDIC's value order. Consumables must
                     // occupy positions [0, PAS_SYOUHI), other items [PAS_SYOUHI, PAS_SONOTA), and
@@ -899,7 +897,6 @@ public class ContinueObject : MonoBehaviour
 
                     _cntv = 0;
                     _cnt = 0;
-                    _cnt2 = 0;
 
                     for (int i = 0; i < GSD.PAS_COUNTER; i++)
                     {
@@ -931,7 +928,6 @@ public class ContinueObject : MonoBehaviour
                     //装備
                     _cntv = 0;
                     _cnt = 0;
-                    _cnt2 = 0;
 
                     for (int i = 0; i < GSD.PAS_COUNTER; i++)
                     {
@@ -977,7 +973,6 @@ public class ContinueObject : MonoBehaviour
 
                     _cntv = 0;
                     _cnt = 0;
-                    _cnt2 = 0;
 
                     GameObject _homonObj = null;
                     // _ids is shared by all three row loops, so rows keep stacking downward: row n
@@ -2002,8 +1997,7 @@ public class ContinueObject : MonoBehaviour
             _mt = _mt * 2f;
         }
 
-        int _rec = Mathf.FloorToInt(_mt);
-        return _rec;
+        return Mathf.FloorToInt(_mt);
     }
 
     public void MATERIALTREE_LABEL_SET()
