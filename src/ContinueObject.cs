@@ -562,7 +562,7 @@ public class ContinueObject : MonoBehaviour
 
         //時間経過演算
         long _twBUFF = GSD.COGL.GetComponent<TimeManageScript>().GetSeconds();
-        long _twBUFF2 = (long)GSD.COGL.GetComponent<TimeManageScript>().GetSecondsNow();
+        long _twBUFF2 = GSD.COGL.GetComponent<TimeManageScript>().GetSecondsNow();
 
         GSD.TLBUFF = _twBUFF;
         GSD.TBUFF = _twBUFF2;
@@ -1382,7 +1382,7 @@ public class ContinueObject : MonoBehaviour
         // 0 the entry is 8, and the base goes 85 → 86 → 98.
         for (int i = 0; i < 5000; i++)
         {
-            GSD.EXP_TABLE[i] = (long)(_exp * i) + (long)(_exp * _hosei);
+            GSD.EXP_TABLE[i] = (_exp * i) + (long)(_exp * _hosei);
 
             if (i < 800 && i % 5 == 0)
             {
