@@ -616,16 +616,16 @@ public static class GSD {
 			type = 1;
 		}
 		MOBC_LIST_GL = new List<MOB_C>();
-		for (int i000 = 0; i000 < GSD.MOBDIC.Count; i000++) {
+		for (int i = 0; i < GSD.MOBDIC.Count; i++) {
 			if (type == 0) {
-				if (MOBDIC[i000].MOB_AREA == STAGE_NO_GL) {
-					MOBC_LIST_GL.Add(MOBDIC[i000]);
+				if (MOBDIC[i].MOB_AREA == STAGE_NO_GL) {
+					MOBC_LIST_GL.Add(MOBDIC[i]);
 				}
 			}
 			else 
 			{
-				if (MOBDIC[i000].MOB_AREA_SP == STAGE_SP_NO_GL) {
-					MOBC_LIST_GL.Add(MOBDIC[i000]);
+				if (MOBDIC[i].MOB_AREA_SP == STAGE_SP_NO_GL) {
+					MOBC_LIST_GL.Add(MOBDIC[i]);
 				}
 			}
 		}
@@ -678,26 +678,26 @@ public static class GSD {
 	/// elements. All sprites are hidden first, so only the current stage's sprite ends up active.
 	/// </summary>
 	public static void STAGE_SPRITE_SET() {
-		for(int i000 = 1; i000 < STAGE_SP_COUNTER + 1; i000++) {
-			STAGE_SP_SPRITE_OBJ[i000].gameObject.SetActive(false);
+		for(int i = 1; i < STAGE_SP_COUNTER + 1; i++) {
+			STAGE_SP_SPRITE_OBJ[i].gameObject.SetActive(false);
 		}
-		for(int i000 = 1; i000 < STAGE_COUNTER + 1; i000++) {
-			STAGE_SPRITE_OBJ[i000].gameObject.SetActive(false);
+		for(int i = 1; i < STAGE_COUNTER + 1; i++) {
+			STAGE_SPRITE_OBJ[i].gameObject.SetActive(false);
 		}
 		if(STAGE_NO_GL == 99) {
-			for(int i000 = 1; i000 < STAGE_SP_COUNTER + 1; i000++) {
-				if(i000 == STAGE_SP_NO_GL) {
-					STAGE_SP_SPRITE_OBJ[i000].gameObject.SetActive(true);
+			for(int i = 1; i < STAGE_SP_COUNTER + 1; i++) {
+				if(i == STAGE_SP_NO_GL) {
+					STAGE_SP_SPRITE_OBJ[i].gameObject.SetActive(true);
 				} else {
-					STAGE_SP_SPRITE_OBJ[i000].gameObject.SetActive(false);
+					STAGE_SP_SPRITE_OBJ[i].gameObject.SetActive(false);
 				}
 			}
 		} else {
-			for(int i000 = 1; i000 < STAGE_COUNTER + 1; i000++) {
-				if(i000 == STAGE_NO_GL) {
-					STAGE_SPRITE_OBJ[i000].gameObject.SetActive(true);
+			for(int i = 1; i < STAGE_COUNTER + 1; i++) {
+				if(i == STAGE_NO_GL) {
+					STAGE_SPRITE_OBJ[i].gameObject.SetActive(true);
 				} else {
-					STAGE_SPRITE_OBJ[i000].gameObject.SetActive(false);
+					STAGE_SPRITE_OBJ[i].gameObject.SetActive(false);
 				}
 			}
 		}
@@ -708,29 +708,29 @@ public static class GSD {
 		// Stage lock covers are indexed from 1, so the cover for list entry i sits at
 		// STAGE_HUTA_OBJ[i + 1]. This loop closes every cover from index 2 up; index 1 is opened
 		// separately below. STAGE_HUTA_OBJ needs at least STAGE_LIST_GL.Count + 1 elements.
-		for(int i000 = 1; i000 < STAGE_LIST_GL.Count; i000++) {
-			STAGE_HUTA_OBJ[i000 + 1].localScale = new Vector2(1f, 1f);
+		for(int i = 1; i < STAGE_LIST_GL.Count; i++) {
+			STAGE_HUTA_OBJ[i + 1].localScale = new Vector2(1f, 1f);
 		}
 		// Special covers are also indexed from 1. This loop closes covers 1 to Count - 1.
-		for(int i000 = 0; i000 < STAGE_SP_LIST_GL.Count - 1; i000++) {
-			STAGE_SP_HUTA_OBJ[i000 + 1].localScale = new Vector2(1f, 1f);
+		for(int i = 0; i < STAGE_SP_LIST_GL.Count - 1; i++) {
+			STAGE_SP_HUTA_OBJ[i + 1].localScale = new Vector2(1f, 1f);
 		}
 		// Clearing stage entry i opens its own cover (i + 1) and the next stage's cover (i + 2).
 		// The loop stops one entry early so i + 2 stays within STAGE_LIST_GL.Count. Example: if
 		// entries 0 and 1 are cleared, covers 1, 2 and 3 open and cover 4 stays shut.
-		for(int i000 = 0; i000 < GSD.STAGE_LIST_GL.Count - 1; i000++) {
-			if(GSD.STAGE_LIST_GL[i000].S_CLEAR_FLG == 1) {
-				GSD.STAGE_HUTA_OBJ[i000 + 1].localScale = new Vector2(0f, 0f);
-				GSD.STAGE_HUTA_OBJ[i000 + 2].localScale = new Vector2(0f, 0f);
+		for(int i = 0; i < GSD.STAGE_LIST_GL.Count - 1; i++) {
+			if(GSD.STAGE_LIST_GL[i].S_CLEAR_FLG == 1) {
+				GSD.STAGE_HUTA_OBJ[i + 1].localScale = new Vector2(0f, 0f);
+				GSD.STAGE_HUTA_OBJ[i + 2].localScale = new Vector2(0f, 0f);
 			}
 		}
 		// The first stage is always open, whatever its clear flag says.
 		GSD.STAGE_HUTA_OBJ[1].localScale = new Vector2(0f, 0f);
 		// This cap runs after the clear-based unlocks, so it overrides them. With LIMIT_STAGE =
 		// 20, covers 21 and up are shut again even when the stage before them is cleared.
-		for(int i000 = 1; i000 < GSD.STAGE_LIST_GL.Count; i000++) {
-			if(i000 >= GSD.LIMIT_STAGE) {
-				GSD.STAGE_HUTA_OBJ[i000 + 1].localScale = new Vector2(1f, 1f);
+		for(int i = 1; i < GSD.STAGE_LIST_GL.Count; i++) {
+			if(i >= GSD.LIMIT_STAGE) {
+				GSD.STAGE_HUTA_OBJ[i + 1].localScale = new Vector2(1f, 1f);
 			}
 		}
 		// The special-stage covers ignore clear flags. They open only by player level: cover 1 at
@@ -1153,8 +1153,8 @@ public static class GSD {
 			GameObject.Find("STATUSPANEL").transform.localScale = new Vector2(0f, 0f);
 			GameObject.Find("SKILLPANEL").transform.localScale = new Vector2(1f, 1f);
 			GameObject.Find("ACHIEVEPANEL").transform.localScale = new Vector2(0f, 0f);
-			GameObject aaa = GameObject.Find("SKILLPANEL/ScrollView/Viewport/Content");
-			aaa.GetComponent<RectTransform>().position = new Vector2(aaa.transform.position.x, 0f);
+			GameObject content = GameObject.Find("SKILLPANEL/ScrollView/Viewport/Content");
+			content.GetComponent<RectTransform>().position = new Vector2(content.transform.position.x, 0f);
 			break;
 		case 2:
 			GameObject.Find("STATUSPANEL").transform.localScale = new Vector2(0f, 0f);
@@ -1230,132 +1230,132 @@ public static class GSD {
 		// Slot lists are indexed 0 weapon, 1 armour, 2 hat, 3 gloves, 4 shoes, 5 accessory. In
 		// each slot only the first item with EQFLG set counts; break skips any later ones.
 		INVset = E_INV_LIST_LIST_GL[no];
-		for(int i000 = 0; i000 < INVset.Count; i000++) {
-			if(INVset[i000].EQFLG == true) {
-				var oo = GSD.ITEMDIC[E_INV_LIST_LIST_GL[no][i000].ID];
+		for(int i = 0; i < INVset.Count; i++) {
+			if(INVset[i].EQFLG == true) {
+				var item = GSD.ITEMDIC[E_INV_LIST_LIST_GL[no][i].ID];
 				//固有オプション
-				EQ_OP_CALC_C.EQ_ADD_FUNC(oo.ITEM_UQ_OPNO, oo.ITEM_UQ_VALUE);
-				EQ_OP_CALC_C.EQ_ADD_FUNC(INVset[i000].OP1, INVset[i000].OP1VALUE);
-				EQ_OP_CALC_C.EQ_ADD_FUNC(INVset[i000].OP2, INVset[i000].OP2VALUE);
-				EQ_OP_CALC_C.EQ_ADD_FUNC(INVset[i000].OP3, INVset[i000].OP3VALUE);
+				EQ_OP_CALC_C.EQ_ADD_FUNC(item.ITEM_UQ_OPNO, item.ITEM_UQ_VALUE);
+				EQ_OP_CALC_C.EQ_ADD_FUNC(INVset[i].OP1, INVset[i].OP1VALUE);
+				EQ_OP_CALC_C.EQ_ADD_FUNC(INVset[i].OP2, INVset[i].OP2VALUE);
+				EQ_OP_CALC_C.EQ_ADD_FUNC(INVset[i].OP3, INVset[i].OP3VALUE);
 				//合計値
-				mag = GSD.MAG_RETURN(INVset[i000].EQRANK);
+				mag = GSD.MAG_RETURN(INVset[i].EQRANK);
 				// Base value is (ITEM_VALUE + ITEM_STRONG_ADD * PLUSVALUE) times the rank factor,
 				// floored. Example: ITEM_VALUE 40, strong add 4.1, +5, rare rank 1.3 gives (40 +
 				// 20.5) * 1.3 = 78.65, so 78 is added to ATK.
-				float retint = (float.Parse(oo.ITEM_VALUE.ToString()) + (oo.ITEM_STRONG_ADD * GSD.E_INV_LIST_LIST_GL[no][i000].PLUSVALUE)) * mag;
-				ADD_EQ_C.ADD_EQBASE_ATK += Mathf.FloorToInt(retint);
-				ADD_EQ_C.BASE_ASPD = oo.ITEM_SPD;
+				float eqvalue = (float.Parse(item.ITEM_VALUE.ToString()) + (item.ITEM_STRONG_ADD * GSD.E_INV_LIST_LIST_GL[no][i].PLUSVALUE)) * mag;
+				ADD_EQ_C.ADD_EQBASE_ATK += Mathf.FloorToInt(eqvalue);
+				ADD_EQ_C.BASE_ASPD = item.ITEM_SPD;
 				break;
 			}
 		}
 		//鎧
 		no = 1;
 		INVset = E_INV_LIST_LIST_GL[no];
-		for(int i000 = 0; i000 < INVset.Count; i000++) {
-			if(INVset[i000].EQFLG == true) {
-				var oo = GSD.ITEMDIC[E_INV_LIST_LIST_GL[no][i000].ID];
+		for(int i = 0; i < INVset.Count; i++) {
+			if(INVset[i].EQFLG == true) {
+				var item = GSD.ITEMDIC[E_INV_LIST_LIST_GL[no][i].ID];
 				//固有オプション
-				EQ_OP_CALC_C.EQ_ADD_FUNC(oo.ITEM_UQ_OPNO, oo.ITEM_UQ_VALUE);
-				EQ_OP_CALC_C.EQ_ADD_FUNC(INVset[i000].OP1, INVset[i000].OP1VALUE);
-				EQ_OP_CALC_C.EQ_ADD_FUNC(INVset[i000].OP2, INVset[i000].OP2VALUE);
-				EQ_OP_CALC_C.EQ_ADD_FUNC(INVset[i000].OP3, INVset[i000].OP3VALUE);
+				EQ_OP_CALC_C.EQ_ADD_FUNC(item.ITEM_UQ_OPNO, item.ITEM_UQ_VALUE);
+				EQ_OP_CALC_C.EQ_ADD_FUNC(INVset[i].OP1, INVset[i].OP1VALUE);
+				EQ_OP_CALC_C.EQ_ADD_FUNC(INVset[i].OP2, INVset[i].OP2VALUE);
+				EQ_OP_CALC_C.EQ_ADD_FUNC(INVset[i].OP3, INVset[i].OP3VALUE);
 				//合計値
-				mag = GSD.MAG_RETURN(INVset[i000].EQRANK);
+				mag = GSD.MAG_RETURN(INVset[i].EQRANK);
 				// Both armour and hat add into ADD_EQBASE_DEF. Gloves feed HIT, shoes feed AVOID
 				// and the accessory feeds DMG.
-				float retint = (float.Parse(oo.ITEM_VALUE.ToString()) + (oo.ITEM_STRONG_ADD * GSD.E_INV_LIST_LIST_GL[no][i000].PLUSVALUE)) * mag;
-				ADD_EQ_C.ADD_EQBASE_DEF += Mathf.FloorToInt(retint);
+				float eqvalue = (float.Parse(item.ITEM_VALUE.ToString()) + (item.ITEM_STRONG_ADD * GSD.E_INV_LIST_LIST_GL[no][i].PLUSVALUE)) * mag;
+				ADD_EQ_C.ADD_EQBASE_DEF += Mathf.FloorToInt(eqvalue);
 				break;
 			}
 		}
 		//帽子
 		no = 2;
 		INVset = E_INV_LIST_LIST_GL[no];
-		for(int i000 = 0; i000 < INVset.Count; i000++) {
-			if(INVset[i000].EQFLG == true) {
-				var oo = GSD.ITEMDIC[E_INV_LIST_LIST_GL[no][i000].ID];
+		for(int i = 0; i < INVset.Count; i++) {
+			if(INVset[i].EQFLG == true) {
+				var item = GSD.ITEMDIC[E_INV_LIST_LIST_GL[no][i].ID];
 				//固有オプション
-				EQ_OP_CALC_C.EQ_ADD_FUNC(oo.ITEM_UQ_OPNO, oo.ITEM_UQ_VALUE);
-				EQ_OP_CALC_C.EQ_ADD_FUNC(INVset[i000].OP1, INVset[i000].OP1VALUE);
-				EQ_OP_CALC_C.EQ_ADD_FUNC(INVset[i000].OP2, INVset[i000].OP2VALUE);
-				EQ_OP_CALC_C.EQ_ADD_FUNC(INVset[i000].OP3, INVset[i000].OP3VALUE);
+				EQ_OP_CALC_C.EQ_ADD_FUNC(item.ITEM_UQ_OPNO, item.ITEM_UQ_VALUE);
+				EQ_OP_CALC_C.EQ_ADD_FUNC(INVset[i].OP1, INVset[i].OP1VALUE);
+				EQ_OP_CALC_C.EQ_ADD_FUNC(INVset[i].OP2, INVset[i].OP2VALUE);
+				EQ_OP_CALC_C.EQ_ADD_FUNC(INVset[i].OP3, INVset[i].OP3VALUE);
 				//合計値
-				mag = GSD.MAG_RETURN(INVset[i000].EQRANK);
-				float retint = (float.Parse(oo.ITEM_VALUE.ToString()) + (oo.ITEM_STRONG_ADD * GSD.E_INV_LIST_LIST_GL[no][i000].PLUSVALUE)) * mag;
-				ADD_EQ_C.ADD_EQBASE_DEF += Mathf.FloorToInt(retint);
+				mag = GSD.MAG_RETURN(INVset[i].EQRANK);
+				float eqvalue = (float.Parse(item.ITEM_VALUE.ToString()) + (item.ITEM_STRONG_ADD * GSD.E_INV_LIST_LIST_GL[no][i].PLUSVALUE)) * mag;
+				ADD_EQ_C.ADD_EQBASE_DEF += Mathf.FloorToInt(eqvalue);
 				break;
 			}
 		}
 		//グローブ
 		no = 3;
 		INVset = E_INV_LIST_LIST_GL[no];
-		for(int i000 = 0; i000 < INVset.Count; i000++) {
-			if(INVset[i000].EQFLG == true) {
-				var oo = GSD.ITEMDIC[E_INV_LIST_LIST_GL[no][i000].ID];
+		for(int i = 0; i < INVset.Count; i++) {
+			if(INVset[i].EQFLG == true) {
+				var item = GSD.ITEMDIC[E_INV_LIST_LIST_GL[no][i].ID];
 				//固有オプション
-				EQ_OP_CALC_C.EQ_ADD_FUNC(oo.ITEM_UQ_OPNO, oo.ITEM_UQ_VALUE);
-				EQ_OP_CALC_C.EQ_ADD_FUNC(INVset[i000].OP1, INVset[i000].OP1VALUE);
-				EQ_OP_CALC_C.EQ_ADD_FUNC(INVset[i000].OP2, INVset[i000].OP2VALUE);
-				EQ_OP_CALC_C.EQ_ADD_FUNC(INVset[i000].OP3, INVset[i000].OP3VALUE);
+				EQ_OP_CALC_C.EQ_ADD_FUNC(item.ITEM_UQ_OPNO, item.ITEM_UQ_VALUE);
+				EQ_OP_CALC_C.EQ_ADD_FUNC(INVset[i].OP1, INVset[i].OP1VALUE);
+				EQ_OP_CALC_C.EQ_ADD_FUNC(INVset[i].OP2, INVset[i].OP2VALUE);
+				EQ_OP_CALC_C.EQ_ADD_FUNC(INVset[i].OP3, INVset[i].OP3VALUE);
 				//合計値
-				mag = GSD.MAG_RETURN(INVset[i000].EQRANK);
-				float retint = (float.Parse(oo.ITEM_VALUE.ToString()) + (oo.ITEM_STRONG_ADD * GSD.E_INV_LIST_LIST_GL[no][i000].PLUSVALUE)) * mag;
-				ADD_EQ_C.ADD_EQBASE_HIT += Mathf.FloorToInt(retint);
+				mag = GSD.MAG_RETURN(INVset[i].EQRANK);
+				float eqvalue = (float.Parse(item.ITEM_VALUE.ToString()) + (item.ITEM_STRONG_ADD * GSD.E_INV_LIST_LIST_GL[no][i].PLUSVALUE)) * mag;
+				ADD_EQ_C.ADD_EQBASE_HIT += Mathf.FloorToInt(eqvalue);
 				break;
 			}
 		}
 		//靴
 		no = 4;
 		INVset = E_INV_LIST_LIST_GL[no];
-		for(int i000 = 0; i000 < INVset.Count; i000++) {
-			if(INVset[i000].EQFLG == true) {
-				var oo = GSD.ITEMDIC[E_INV_LIST_LIST_GL[no][i000].ID];
+		for(int i = 0; i < INVset.Count; i++) {
+			if(INVset[i].EQFLG == true) {
+				var item = GSD.ITEMDIC[E_INV_LIST_LIST_GL[no][i].ID];
 				//固有オプション
-				EQ_OP_CALC_C.EQ_ADD_FUNC(oo.ITEM_UQ_OPNO, oo.ITEM_UQ_VALUE);
-				EQ_OP_CALC_C.EQ_ADD_FUNC(INVset[i000].OP1, INVset[i000].OP1VALUE);
-				EQ_OP_CALC_C.EQ_ADD_FUNC(INVset[i000].OP2, INVset[i000].OP2VALUE);
-				EQ_OP_CALC_C.EQ_ADD_FUNC(INVset[i000].OP3, INVset[i000].OP3VALUE);
+				EQ_OP_CALC_C.EQ_ADD_FUNC(item.ITEM_UQ_OPNO, item.ITEM_UQ_VALUE);
+				EQ_OP_CALC_C.EQ_ADD_FUNC(INVset[i].OP1, INVset[i].OP1VALUE);
+				EQ_OP_CALC_C.EQ_ADD_FUNC(INVset[i].OP2, INVset[i].OP2VALUE);
+				EQ_OP_CALC_C.EQ_ADD_FUNC(INVset[i].OP3, INVset[i].OP3VALUE);
 				//合計値
-				mag = GSD.MAG_RETURN(INVset[i000].EQRANK);
-				float retint = (float.Parse(oo.ITEM_VALUE.ToString()) + (oo.ITEM_STRONG_ADD * GSD.E_INV_LIST_LIST_GL[no][i000].PLUSVALUE)) * mag;
-				ADD_EQ_C.ADD_EQBASE_AVOID += Mathf.FloorToInt(retint);
+				mag = GSD.MAG_RETURN(INVset[i].EQRANK);
+				float eqvalue = (float.Parse(item.ITEM_VALUE.ToString()) + (item.ITEM_STRONG_ADD * GSD.E_INV_LIST_LIST_GL[no][i].PLUSVALUE)) * mag;
+				ADD_EQ_C.ADD_EQBASE_AVOID += Mathf.FloorToInt(eqvalue);
 				break;
 			}
 		}
 		//アクセサリー
 		no = 5;
 		INVset = E_INV_LIST_LIST_GL[no];
-		for(int i000 = 0; i000 < INVset.Count; i000++) {
-			if(INVset[i000].EQFLG == true) {
-				var oo = GSD.ITEMDIC[E_INV_LIST_LIST_GL[no][i000].ID];
+		for(int i = 0; i < INVset.Count; i++) {
+			if(INVset[i].EQFLG == true) {
+				var item = GSD.ITEMDIC[E_INV_LIST_LIST_GL[no][i].ID];
 				//固有オプション
-				EQ_OP_CALC_C.EQ_ADD_FUNC(oo.ITEM_UQ_OPNO, oo.ITEM_UQ_VALUE);
-				EQ_OP_CALC_C.EQ_ADD_FUNC(INVset[i000].OP1, INVset[i000].OP1VALUE);
-				EQ_OP_CALC_C.EQ_ADD_FUNC(INVset[i000].OP2, INVset[i000].OP2VALUE);
-				EQ_OP_CALC_C.EQ_ADD_FUNC(INVset[i000].OP3, INVset[i000].OP3VALUE);
+				EQ_OP_CALC_C.EQ_ADD_FUNC(item.ITEM_UQ_OPNO, item.ITEM_UQ_VALUE);
+				EQ_OP_CALC_C.EQ_ADD_FUNC(INVset[i].OP1, INVset[i].OP1VALUE);
+				EQ_OP_CALC_C.EQ_ADD_FUNC(INVset[i].OP2, INVset[i].OP2VALUE);
+				EQ_OP_CALC_C.EQ_ADD_FUNC(INVset[i].OP3, INVset[i].OP3VALUE);
 				//合計値
-				mag = GSD.MAG_RETURN(INVset[i000].EQRANK);
-				float retint = (float.Parse(oo.ITEM_VALUE.ToString()) + (oo.ITEM_STRONG_ADD * GSD.E_INV_LIST_LIST_GL[no][i000].PLUSVALUE)) * mag;
-				ADD_EQ_C.ADD_EQBASE_DMG += Mathf.FloorToInt(retint);
+				mag = GSD.MAG_RETURN(INVset[i].EQRANK);
+				float eqvalue = (float.Parse(item.ITEM_VALUE.ToString()) + (item.ITEM_STRONG_ADD * GSD.E_INV_LIST_LIST_GL[no][i].PLUSVALUE)) * mag;
+				ADD_EQ_C.ADD_EQBASE_DMG += Mathf.FloorToInt(eqvalue);
 				break;
 			}
 		}
 		//ペット関係
-		foreach(PET_INV_C oo in PET_INV_GL) {
-			if(oo.PET_SET_FLG == 1) {
-				PET_C petc = PETDIC[oo.PETID];
+		foreach(PET_INV_C pet in PET_INV_GL) {
+			if(pet.PET_SET_FLG == 1) {
+				PET_C petc = PETDIC[pet.PETID];
 				//基礎
-				EQ_OP_CALC_C.EQ_ADD_FUNC(petc.PET_BASEOP_NO, petc.PET_BASEOP_VALUE + (petc.PET_BASEOP_ADD_VALUE * oo.PETLV));
+				EQ_OP_CALC_C.EQ_ADD_FUNC(petc.PET_BASEOP_NO, petc.PET_BASEOP_VALUE + (petc.PET_BASEOP_ADD_VALUE * pet.PETLV));
 				//ペットオプション
-				EQ_OP_CALC_C.EQ_ADD_FUNC(oo.PET_OP_1, oo.PET_OP_1_V);
-				EQ_OP_CALC_C.EQ_ADD_FUNC(oo.PET_OP_2, oo.PET_OP_2_V);
+				EQ_OP_CALC_C.EQ_ADD_FUNC(pet.PET_OP_1, pet.PET_OP_1_V);
+				EQ_OP_CALC_C.EQ_ADD_FUNC(pet.PET_OP_2, pet.PET_OP_2_V);
 			}
 		}
 		//アーティファクト
-		for(int i000 = 0; i000 < ARTIFACT_LIST.Count; i000++) {
-			ART_C op = ARTIFACT_C_LIST[i000];
-			EQ_OP_CALC_C.EQ_ADD_FUNC(op.ART_OPNO, ARTIFACT_LIST[i000] * op.ART_ADD);
+		for(int i = 0; i < ARTIFACT_LIST.Count; i++) {
+			ART_C op = ARTIFACT_C_LIST[i];
+			EQ_OP_CALC_C.EQ_ADD_FUNC(op.ART_OPNO, ARTIFACT_LIST[i] * op.ART_ADD);
 		}
 		// Each badge "1020" adds 2, capped at 400, which is 200 badges.
 		int alv = OTHERITEM_COUNT_CHECK("1020") * 2;
@@ -1529,18 +1529,18 @@ public static class GSD {
 		bool addflg = false;
 		int elem = GSD.ITEMDIC[itemid].ITEM_ELEM;
 		if(elem == 0) {
-			for(int i000 = 0; i000 < C_INV_LIST_GL.Count; i000++) {
-				if(C_INV_LIST_GL[i000].ID == itemid) {
-					C_INV_LIST_GL[i000].COUNTv += itemcnt;
+			for(int i = 0; i < C_INV_LIST_GL.Count; i++) {
+				if(C_INV_LIST_GL[i].ID == itemid) {
+					C_INV_LIST_GL[i].COUNTv += itemcnt;
 					donflg = true;
 					addflg = true;
 					break;
 				}
 			}
 		} else {
-			for(int i000 = 0; i000 < O_INV_LIST_GL.Count; i000++) {
-				if(O_INV_LIST_GL[i000].IDs == itemid) {
-					O_INV_LIST_GL[i000].COUNTv += itemcnt;
+			for(int i = 0; i < O_INV_LIST_GL.Count; i++) {
+				if(O_INV_LIST_GL[i].IDs == itemid) {
+					O_INV_LIST_GL[i].COUNTv += itemcnt;
 					donflg = true;
 					addflg = true;
 					break;
@@ -1601,9 +1601,9 @@ public static class GSD {
 	public static int GROW_STONE_CHECK() {
 		// Reads the count of item "1004". It returns 0 when none is held.
 		int retv = 0;
-		for(int i000 = 0; i000 < O_INV_LIST_GL.Count; i000++) {
-			if(O_INV_LIST_GL[i000].IDs == "1004") {
-				retv = O_INV_LIST_GL[i000].COUNTv;
+		for(int i = 0; i < O_INV_LIST_GL.Count; i++) {
+			if(O_INV_LIST_GL[i].IDs == "1004") {
+				retv = O_INV_LIST_GL[i].COUNTv;
 			}
 		}
 		return retv;
@@ -1627,9 +1627,9 @@ public static class GSD {
 	/// </summary>
 	public static int OTHERITEM_COUNT_CHECK(string itemid) {
 		int retv = 0;
-		for(int i000 = 0; i000 < O_INV_LIST_GL.Count; i000++) {
-			if(O_INV_LIST_GL[i000].IDs == itemid) {
-				retv = O_INV_LIST_GL[i000].COUNTv;
+		for(int i = 0; i < O_INV_LIST_GL.Count; i++) {
+			if(O_INV_LIST_GL[i].IDs == itemid) {
+				retv = O_INV_LIST_GL[i].COUNTv;
 			}
 		}
 		return retv;
@@ -1639,9 +1639,9 @@ public static class GSD {
 	/// </summary>
 	public static int C_COUNT_CHECK(string itemid) {
 		int retv = 0;
-		for(int i000 = 0; i000 < C_INV_LIST_GL.Count; i000++) {
-			if(C_INV_LIST_GL[i000].ID == itemid) {
-				retv = C_INV_LIST_GL[i000].COUNTv;
+		for(int i = 0; i < C_INV_LIST_GL.Count; i++) {
+			if(C_INV_LIST_GL[i].ID == itemid) {
+				retv = C_INV_LIST_GL[i].COUNTv;
 			}
 		}
 		return retv;
@@ -1656,17 +1656,17 @@ public static class GSD {
 		if(no == 2) {
 			INVNUM = O_INV_LIST_GL.Count;
 		}
-		for(int i000 = 0; i000 < INVNUM; i000++) {
+		for(int i = 0; i < INVNUM; i++) {
 			switch(no) {
 			case 0:
-				if(C_INV_LIST_GL[i000].ID == itemid && C_INV_LIST_GL[i000].COUNTv >= itemcount) {
+				if(C_INV_LIST_GL[i].ID == itemid && C_INV_LIST_GL[i].COUNTv >= itemcount) {
 					retflg = true;
 				}
 				break;
 			case 1:
 				break;
 			case 2:
-				if(O_INV_LIST_GL[i000].IDs == itemid && O_INV_LIST_GL[i000].COUNTv >= itemcount) {
+				if(O_INV_LIST_GL[i].IDs == itemid && O_INV_LIST_GL[i].COUNTv >= itemcount) {
 					retflg = true;
 				}
 				break;
@@ -1755,22 +1755,22 @@ public static class GSD {
 			INVITEM_SAVE.INVSAVE(1);
 		}
 		if(no == 0) {
-			for(int i000 = 0; i000 < GSD.C_INV_LIST_GL.Count; i000++) {
-				if(GSD.C_INV_LIST_GL[i000].ID == itemid) {
-					GSD.C_INV_LIST_GL[i000].COUNTv -= value;
-					if(GSD.C_INV_LIST_GL[i000].COUNTv == 0) {
-						GSD.COGL.GetComponent<SET_INVENTRY_SCRIPT>().OTHER_STONECHECK(i000);
+			for(int i = 0; i < GSD.C_INV_LIST_GL.Count; i++) {
+				if(GSD.C_INV_LIST_GL[i].ID == itemid) {
+					GSD.C_INV_LIST_GL[i].COUNTv -= value;
+					if(GSD.C_INV_LIST_GL[i].COUNTv == 0) {
+						GSD.COGL.GetComponent<SET_INVENTRY_SCRIPT>().OTHER_STONECHECK(i);
 					}
 					INVITEM_SAVE.INVSAVE(0);
 				}
 			}
 		}
 		if(no == 2) {
-			for(int i000 = 0; i000 < GSD.O_INV_LIST_GL.Count; i000++) {
-				if(GSD.O_INV_LIST_GL[i000].IDs == itemid) {
-					GSD.O_INV_LIST_GL[i000].COUNTv -= value;
-					if(GSD.O_INV_LIST_GL[i000].COUNTv == 0) {
-						GSD.COGL.GetComponent<SET_INVENTRY_SCRIPT>().OTHER_STONECHECK(i000);
+			for(int i = 0; i < GSD.O_INV_LIST_GL.Count; i++) {
+				if(GSD.O_INV_LIST_GL[i].IDs == itemid) {
+					GSD.O_INV_LIST_GL[i].COUNTv -= value;
+					if(GSD.O_INV_LIST_GL[i].COUNTv == 0) {
+						GSD.COGL.GetComponent<SET_INVENTRY_SCRIPT>().OTHER_STONECHECK(i);
 					}
 					GSD.MATSTONE_VALUE.text = OTHERITEM_COUNT_CHECK(itemid).ToString();
 					INVITEM_SAVE.INVSAVE(2);
@@ -1795,25 +1795,25 @@ public static class GSD {
 			string temp = string.Empty;
 			string temp2 = string.Empty;
 			//マップ設定1
-			for(int i000 = 0; i000 < GSD.STAGE_LIST_GL.Count; i000++) {
-				temp = temp + GSD.STAGE_LIST_GL[i000].S_CLEAR_FLG.ToString() + ",";
+			for(int i = 0; i < GSD.STAGE_LIST_GL.Count; i++) {
+				temp = temp + GSD.STAGE_LIST_GL[i].S_CLEAR_FLG.ToString() + ",";
 			}
 			//最後の文字を削除し、保存する
 			temp = temp.Substring(0, temp.Length - 1);
-			for(int i000 = 0; i000 < GSD.STAGE_LIST_GL.Count; i000++) {
-				temp2 = temp2 + GSD.STAGE_LIST_GL[i000].FIELD_CNT.ToString() + ",";
+			for(int i = 0; i < GSD.STAGE_LIST_GL.Count; i++) {
+				temp2 = temp2 + GSD.STAGE_LIST_GL[i].FIELD_CNT.ToString() + ",";
 			}
 			temp2 = temp2.Substring(0, temp2.Length - 1);
 			PlayerPrefs.SetString("STAGE_L_F", temp);
 			PlayerPrefs.SetString("STAGE_L_C", temp2);
 			temp2 = string.Empty;
 			temp = string.Empty;
-			for(int i000 = 0; i000 < GSD.STAGE_SP_LIST_GL.Count; i000++) {
-				temp = temp + GSD.STAGE_SP_LIST_GL[i000].S_CLEAR_FLG.ToString() + ",";
+			for(int i = 0; i < GSD.STAGE_SP_LIST_GL.Count; i++) {
+				temp = temp + GSD.STAGE_SP_LIST_GL[i].S_CLEAR_FLG.ToString() + ",";
 			}
 			temp = temp.Substring(0, temp.Length - 1);
-			for(int i000 = 0; i000 < GSD.STAGE_SP_LIST_GL.Count; i000++) {
-				temp2 = temp2 + GSD.STAGE_SP_LIST_GL[i000].FIELD_CNT.ToString() + ",";
+			for(int i = 0; i < GSD.STAGE_SP_LIST_GL.Count; i++) {
+				temp2 = temp2 + GSD.STAGE_SP_LIST_GL[i].FIELD_CNT.ToString() + ",";
 			}
 			temp2 = temp2.Substring(0, temp2.Length - 1);
 			PlayerPrefs.SetString("STAGE_L_F_SP", temp);
@@ -1833,58 +1833,58 @@ public static class GSD {
 		temp = UnityEngine.PlayerPrefs.GetString("STAGE_L_F");
 		string[] sp = temp.Split(',');
 		if(sp.Length > 1) {
-			for(int i000 = 0; i000 < GSD.STAGE_LIST_GL.Count; i000++) {
-				if(sp[i000] == string.Empty) {
-					sp[i000] = "0";
+			for(int i = 0; i < GSD.STAGE_LIST_GL.Count; i++) {
+				if(sp[i] == string.Empty) {
+					sp[i] = "0";
 				}
-				GSD.STAGE_LIST_GL[i000].S_CLEAR_FLG = int.Parse(sp[i000]);
+				GSD.STAGE_LIST_GL[i].S_CLEAR_FLG = int.Parse(sp[i]);
 			}
 		} else {
-			for(int i000 = 0; i000 < GSD.STAGE_LIST_GL.Count; i000++) {
-				GSD.STAGE_LIST_GL[i000].S_CLEAR_FLG = 0;
+			for(int i = 0; i < GSD.STAGE_LIST_GL.Count; i++) {
+				GSD.STAGE_LIST_GL[i].S_CLEAR_FLG = 0;
 			}
 		}
 		temp = UnityEngine.PlayerPrefs.GetString("STAGE_L_C");
 		sp = temp.Split(',');
 		if(sp.Length > 1) {
-			for(int i000 = 0; i000 < GSD.STAGE_LIST_GL.Count; i000++) {
-				if(sp[i000] == string.Empty) {
-					sp[i000] = "0";
+			for(int i = 0; i < GSD.STAGE_LIST_GL.Count; i++) {
+				if(sp[i] == string.Empty) {
+					sp[i] = "0";
 				}
-				GSD.STAGE_LIST_GL[i000].FIELD_CNT = int.Parse(sp[i000]);
+				GSD.STAGE_LIST_GL[i].FIELD_CNT = int.Parse(sp[i]);
 			}
 		} else {
-			for(int i000 = 0; i000 < GSD.STAGE_LIST_GL.Count; i000++) {
-				GSD.STAGE_LIST_GL[i000].FIELD_CNT = 1;
+			for(int i = 0; i < GSD.STAGE_LIST_GL.Count; i++) {
+				GSD.STAGE_LIST_GL[i].FIELD_CNT = 1;
 			}
 		}
 		temp = string.Empty;
 		temp = UnityEngine.PlayerPrefs.GetString("STAGE_L_F_SP");
 		sp = temp.Split(',');
 		if(sp.Length > 1) {
-			for(int i000 = 0; i000 < GSD.STAGE_SP_LIST_GL.Count; i000++) {
-				if(sp[i000] == string.Empty) {
-					sp[i000] = "0";
+			for(int i = 0; i < GSD.STAGE_SP_LIST_GL.Count; i++) {
+				if(sp[i] == string.Empty) {
+					sp[i] = "0";
 				}
-				GSD.STAGE_SP_LIST_GL[i000].S_CLEAR_FLG = int.Parse(sp[i000]);
+				GSD.STAGE_SP_LIST_GL[i].S_CLEAR_FLG = int.Parse(sp[i]);
 			}
 		} else {
-			for(int i000 = 0; i000 < GSD.STAGE_SP_LIST_GL.Count; i000++) {
-				GSD.STAGE_SP_LIST_GL[i000].S_CLEAR_FLG = 0;
+			for(int i = 0; i < GSD.STAGE_SP_LIST_GL.Count; i++) {
+				GSD.STAGE_SP_LIST_GL[i].S_CLEAR_FLG = 0;
 			}
 		}
 		temp = UnityEngine.PlayerPrefs.GetString("STAGE_L_C_SP");
 		sp = temp.Split(',');
 		if(sp.Length > 1) {
-			for(int i000 = 0; i000 < GSD.STAGE_SP_LIST_GL.Count; i000++) {
-				if(sp[i000] == string.Empty) {
-					sp[i000] = "0";
+			for(int i = 0; i < GSD.STAGE_SP_LIST_GL.Count; i++) {
+				if(sp[i] == string.Empty) {
+					sp[i] = "0";
 				}
-				GSD.STAGE_SP_LIST_GL[i000].FIELD_CNT = int.Parse(sp[i000]);
+				GSD.STAGE_SP_LIST_GL[i].FIELD_CNT = int.Parse(sp[i]);
 			}
 		} else {
-			for(int i000 = 0; i000 < GSD.STAGE_SP_LIST_GL.Count; i000++) {
-				GSD.STAGE_SP_LIST_GL[i000].FIELD_CNT = 1;
+			for(int i = 0; i < GSD.STAGE_SP_LIST_GL.Count; i++) {
+				GSD.STAGE_SP_LIST_GL[i].FIELD_CNT = 1;
 			}
 		}
 		temp = string.Empty;
@@ -2085,8 +2085,8 @@ public static class GSD {
 	}
 	public static bool ITEMSHOW(string itemid) {
 		bool ret = false;
-		for(int i000 = 0; i000 < ITEMDIC_ID.Count;i000++) {
-			if(ITEMDIC_ID[i000] == itemid) {
+		for(int i = 0; i < ITEMDIC_ID.Count;i++) {
+			if(ITEMDIC_ID[i] == itemid) {
 				ret = true;
 				break;
 			}
