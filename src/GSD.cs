@@ -776,7 +776,7 @@ public static class GSD {
 	}
 	public static void LvLabelSet() {
 		// The gold label turns green only when gold is above 0.
-		GameObject.Find("PlayerName").GetComponent<UnityEngine.UI.Text>().text = (string)PLAYER_C.PL_NAME + "　 < Lv." + PLAYER_C.PL_LV.ToString() + " >";
+		GameObject.Find("PlayerName").GetComponent<UnityEngine.UI.Text>().text = PLAYER_C.PL_NAME + "　 < Lv." + PLAYER_C.PL_LV.ToString() + " >";
 		GameObject.Find("GoldValue").GetComponent<UnityEngine.UI.Text>().text = PLAYER_C.PL_GOLD.ToString("N0");
 		if((long)PLAYER_C.PL_GOLD > 0) {
 			GameObject.Find("GoldValue").GetComponent<UnityEngine.UI.Text>().color = ColorGet("#006722FF");
