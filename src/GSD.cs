@@ -771,8 +771,7 @@ public static class GSD {
 	}
 	//@アサルトを何回するか
 	public static int AssalutCount(int lv) {
-		int a = (lv / 8) + 2;
-		return a;
+		return (lv / 8) + 2;
 	}
 	public static void LvLabelSet() {
 		// The gold label turns green only when gold is above 0.
@@ -1612,15 +1611,13 @@ public static class GSD {
 	/// decimal型の切り捨て関数
 	/// </summary>
 	public static decimal DecConv(decimal dc) {
-		decimal retd = System.Math.Floor(dc);
-		return retd;
+		return System.Math.Floor(dc);
 	}
 	/// <summary>
 	/// double型の切り捨て関数
 	/// </summary>
 	public static double DoubleConv(double dc) {
-		double retd = System.Math.Floor(dc);
-		return retd;
+		return System.Math.Floor(dc);
 	}
 	/// <summary>
 	/// Returns 0 when the item is absent. If an id appears twice, the last entry's count wins.
@@ -2029,9 +2026,8 @@ public static class GSD {
 	/// 文字列をUnityのColorに変換する
 	/// </summary>
 	public static Color ColorGet(string s16_c) {
-		string s16 = s16_c;
 		Color retco;
-		if(ColorUtility.TryParseHtmlString(s16, out retco)) {
+		if(ColorUtility.TryParseHtmlString(s16_c, out retco)) {
 		}
 		return retco;
 	}
