@@ -10,7 +10,6 @@ using CodeStage.AntiCheat.ObscuredTypes;
 public class MOB_INSTANTIATE : MonoBehaviour
 {
 	float times;
-	MOB_C mobc; //クローン生産用MOBクラス
     int randi;
     float PopT;
     void Start()

@@ -51,10 +51,6 @@ public class SET_INVENTRY_SCRIPT : MonoBehaviour
 
 
 
-    Text[] EQALL_OPTEXT;
-
-
-
 
 
     // Use this for initialization

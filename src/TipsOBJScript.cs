@@ -7,8 +7,6 @@ public class TipsOBJScript : MonoBehaviour {
 
     public int TipsNO;
 
-    int TipsCounter = 6;
-
 
 	public void TipsClick()
     {
