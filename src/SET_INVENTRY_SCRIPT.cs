@@ -813,8 +813,6 @@ public class SET_INVENTRY_SCRIPT : MonoBehaviour
 
         int EQElem = GSD.EQ_ELEM_GL;
 
-        string ss = string.Empty;
-
         ITEM_C itembuff1 = new ITEM_C();
 
         List<EQUIP_INV_C> biTEMS = GSD.E_INV_LIST_LIST_GL[GSD.EQ_ELEM_GL];
@@ -1182,8 +1180,6 @@ public class SET_INVENTRY_SCRIPT : MonoBehaviour
     public void EQ_ALL_SETS()
 
     {
-
-        string nameobj = string.Empty;
 
         string optextg = string.Empty;
 
