@@ -1425,18 +1425,18 @@ public class SET_INVENTRY_SCRIPT : MonoBehaviour
         string[] biTEMS = rankstring.Split(';');
 
 
-        string[] ccount = new string[13];
+        string[] fields = new string[13];
         string optextg = string.Empty;
         string eqname = string.Empty;
-        int ecountn = 0;
-        int epluss = 0;
+        int eplus = 0;
+        int erank = 0;
         int eop1 = 0;
         int eop1v = 0;
         int eop2 = 0;
         int eop2v = 0;
         int eop3 = 0;
         int eop3v = 0;
-        int rektnt = 0;
+        int erecnt = 0;
 
         List<EQUIP_INV_C> GCIV = new List<EQUIP_INV_C>();
 
@@ -1449,39 +1449,39 @@ public class SET_INVENTRY_SCRIPT : MonoBehaviour
         {
             if (i < biTEMS.Length)
             {
-                ccount = biTEMS[i].Split(',');
+                fields = biTEMS[i].Split(',');
 
                 // An empty first field means an empty entry, such as the one after a trailing ';',
                 // and it is skipped, so a skipped entry does not take up a slot in GCIV.
-                if (ccount[0] != string.Empty)
+                if (fields[0] != string.Empty)
                 {
 
                     // The field variables are not reset between entries, so a short entry takes
                     // its missing fields from the previous entry. int.Parse throws on a field that
                     // is not a plain integer, which stops the whole panel fill.
-                    if (ccount.Length >= 1) { eqname = ccount[0]; }
+                    if (fields.Length >= 1) { eqname = fields[0]; }
 
-                    if (ccount.Length >= 2) { ecountn = int.Parse(ccount[1]); }
+                    if (fields.Length >= 2) { eplus = int.Parse(fields[1]); }
 
-                    if (ccount.Length >= 3) { epluss = int.Parse(ccount[2]); }
+                    if (fields.Length >= 3) { erank = int.Parse(fields[2]); }
 
-                    if (ccount.Length >= 4) { eop1 = int.Parse(ccount[3]); }
+                    if (fields.Length >= 4) { eop1 = int.Parse(fields[3]); }
 
-                    if (ccount.Length >= 5) { eop1v = int.Parse(ccount[4]); }
+                    if (fields.Length >= 5) { eop1v = int.Parse(fields[4]); }
 
-                    if (ccount.Length >= 6) { eop2 = int.Parse(ccount[5]); }
+                    if (fields.Length >= 6) { eop2 = int.Parse(fields[5]); }
 
-                    if (ccount.Length >= 7) { eop2v = int.Parse(ccount[6]); }
+                    if (fields.Length >= 7) { eop2v = int.Parse(fields[6]); }
 
-                    if (ccount.Length >= 8) { eop3 = int.Parse(ccount[7]); }
+                    if (fields.Length >= 8) { eop3 = int.Parse(fields[7]); }
 
-                    if (ccount.Length >= 9) { eop3v = int.Parse(ccount[8]); }
+                    if (fields.Length >= 9) { eop3v = int.Parse(fields[8]); }
 
-                    if (ccount.Length >= 10) { rektnt = int.Parse(ccount[9]); }
+                    if (fields.Length >= 10) { erecnt = int.Parse(fields[9]); }
 
                     // The entry's position i is passed as the second argument, and the two flags
                     // and the 0 are fixed, because these records carry no equipped or lock state.
-                    GCIV.Add(new EQUIP_INV_C(eqname, i, ecountn, eop1, eop1v, eop2, eop2v, eop3, eop3v, epluss, false, false, 0, rektnt));
+                    GCIV.Add(new EQUIP_INV_C(eqname, i, eplus, eop1, eop1v, eop2, eop2v, eop3, eop3v, erank, false, false, 0, erecnt));
                 }
 
             }
