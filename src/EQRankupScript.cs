@@ -4,8 +4,6 @@ using UnityEngine.UI;
 
 public class EQRankupScript : MonoBehaviour {
 	
-	private int countbuff;
-
 	/// <summary>
 	/// Adds one scroll of item 1011, only while the player owns more than are already set, up to 10
 	/// per attempt.

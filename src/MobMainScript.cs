@@ -22,13 +22,11 @@ public class MobMainScript : MonoBehaviour {
 	private int CRITM = 1;
 	private float DMGADD = 1f;
 	private int GetTP;
-	private long dmg;
 	private double dmgbuff;
 	private double dwork;
 	private double work;
 	private double crwork;
 	private double bstwork;
-	private bool act;
 	private string ATKSTRINGBUFF = string.Empty; 
 	private float expmag = 1f;
 	private float expg;
@@ -40,12 +38,10 @@ public class MobMainScript : MonoBehaviour {
 	private float fbuff = 0;
 	private int matmag = 0;
 	private int magcount = 0;
-	private int randi = 0;
 	private int matrand = 0;
 	private bool DeadFlg = false;
 	private GameObject MBUFF;
 	private GameObject MATBUFF;
-	private GameObject SMBUFF;
 	private float px = 0;
 	private float py = 0;
 	private long drainbuff = 0;
@@ -62,8 +58,6 @@ public class MobMainScript : MonoBehaviour {
 	private float randpos;
 	private double randp;
 	private int atkbuff;
-	private double hpwork;
-	private double hpbuff;
 	private float hpfbuff;
 
 	private bool SetupF = false;
@@ -72,9 +66,7 @@ public class MobMainScript : MonoBehaviour {
 	private int atkelembuff = 0;
 	private bool mat100 = false;
 	private int LvMargin;
-	private bool SetUpFLG = false;
 	private int atkcountelem = 1; //1倍
-	private bool timei = false;
 
 
 	//フィールド数など　ここから 
