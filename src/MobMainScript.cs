@@ -489,7 +489,7 @@ public class MobMainScript : MonoBehaviour {
 			if (drbuff > 0) {
 				// Drain rates are per mille: HP_DRAIN 50 on a 1000-damage hit heals 50. Every
 				// drain that is active gives at least 1.
-				drainbuff = GSD.FDC(((double)dwork * ((drbuff) / 1000.0)));
+				drainbuff = GSD.FDC((dwork * ((drbuff) / 1000.0)));
 				if (drainbuff < 1) {
 					drainbuff = 1;
 				}
@@ -500,7 +500,7 @@ public class MobMainScript : MonoBehaviour {
 			// TPドレインスキル
 			drbuff = GSD.NOW_STATUS_GET ("TP_DRAIN");
 			if (drbuff > 0) {
-				drainbuff = GSD.FDC(((double)dwork * ((drbuff) / 1000.0)));
+				drainbuff = GSD.FDC((dwork * ((drbuff) / 1000.0)));
 				if (drainbuff < 1) {
 					drainbuff = 1;
 				}

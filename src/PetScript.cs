@@ -129,13 +129,13 @@ public class PetScript : MonoBehaviour {
         GSD.EQAUTOGET_SPACE.SetActive(true);
         if (PLAYER_C.PL_EQAUTO_GET==1)
         {
-            ((Image)GSD.EQAUTOGET_SPACE.transform.FindChild("EAON").GetComponent<Image>()).color = GSD.ColorGet("#8A8A8AFF");
-            ((Image)GSD.EQAUTOGET_SPACE.transform.FindChild("EAOFF").GetComponent<Image>()).color = GSD.ColorGet("#FFFFFFFF");
+            GSD.EQAUTOGET_SPACE.transform.FindChild("EAON").GetComponent<Image>().color = GSD.ColorGet("#8A8A8AFF");
+            GSD.EQAUTOGET_SPACE.transform.FindChild("EAOFF").GetComponent<Image>().color = GSD.ColorGet("#FFFFFFFF");
         }
         else
         {
-            ((Image)GSD.EQAUTOGET_SPACE.transform.FindChild("EAON").GetComponent<Image>()).color = GSD.ColorGet("#FFFFFFFF");
-            ((Image)GSD.EQAUTOGET_SPACE.transform.FindChild("EAOFF").GetComponent<Image>()).color = GSD.ColorGet("#8A8A8AFF");
+            GSD.EQAUTOGET_SPACE.transform.FindChild("EAON").GetComponent<Image>().color = GSD.ColorGet("#FFFFFFFF");
+            GSD.EQAUTOGET_SPACE.transform.FindChild("EAOFF").GetComponent<Image>().color = GSD.ColorGet("#8A8A8AFF");
         }
 
 
@@ -174,7 +174,7 @@ public class PetScript : MonoBehaviour {
                         case 3: setodr = 153; break;
 
                     }
-                    ((SpriteRenderer)pet_GO.transform.FindChild("mobimg").GetComponent<SpriteRenderer>()).sortingOrder = setodr;
+                    pet_GO.transform.FindChild("mobimg").GetComponent<SpriteRenderer>().sortingOrder = setodr;
                     pet_GO.transform.localScale = new Vector2(GSD.PETDIC[buff.PETID].PET_SIZE, GSD.PETDIC[buff.PETID].PET_SIZE);
                 }
                
@@ -193,7 +193,7 @@ public class PetScript : MonoBehaviour {
     {
         GSD.PET_DELETE_NO = SCROLLNO;
         GSD.PETDELWND.SetActive(true);
-        ((Text)GSD.PETDELWND.transform.FindChild("PETNAMES").GetComponent<Text>()).text = GSD.PETDIC[GSD.PET_INV_GL[SCROLLNO].PETID].PETNAME+"Lv."+GSD.PET_INV_GL[SCROLLNO].PETLV;
+        GSD.PETDELWND.transform.FindChild("PETNAMES").GetComponent<Text>().text = GSD.PETDIC[GSD.PET_INV_GL[SCROLLNO].PETID].PETNAME+"Lv."+GSD.PET_INV_GL[SCROLLNO].PETLV;
 
     }
 
