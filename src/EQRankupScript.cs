@@ -143,9 +143,7 @@ public class EQRankupScript : MonoBehaviour {
 			itemn += "+" + GSD.E_INV_LIST_LIST_GL[GSD.EQ_ELEM_GL][GSD.INVNO_GL].PLUSVALUE.ToString();
 		}
 
-		int rareint = GSD.E_INV_LIST_LIST_GL[GSD.EQ_ELEM_GL][GSD.INVNO_GL].EQRANK;
-
-		switch(rareint) {
+		switch(GSD.E_INV_LIST_LIST_GL[GSD.EQ_ELEM_GL][GSD.INVNO_GL].EQRANK) {
 
 		case 0:
 

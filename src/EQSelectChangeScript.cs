@@ -18,10 +18,8 @@ public class EQSelectChangeScript : MonoBehaviour {
 		GameObject.Find ("NOWBAGSIZE").GetComponent<Text> ().text = GSD.E_INV_LIST_LIST_GL [GSD.EQ_ELEM_GL].Count.ToString () + " / " + PLAYER_C.PL_EQINVSIZE.ToString ();
 
 
-		GameObject obj = GameObject.Find ("EQITEMPANEL/ScrollView/Viewport/Content");
-
 		// Resets the scroll so the new list starts at its top.
-		obj.GetComponent<RectTransform> ().anchoredPosition = new Vector2 (21f,0f);
+		GameObject.Find ("EQITEMPANEL/ScrollView/Viewport/Content").GetComponent<RectTransform> ().anchoredPosition = new Vector2 (21f,0f);
 
 		GSD.EQIconOFF ();
 

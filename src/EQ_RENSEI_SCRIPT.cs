@@ -82,8 +82,6 @@ public class EQ_RENSEI_SCRIPT : MonoBehaviour {
         int OPRs = 0;
 
         //装備するのに必要なオプション解放済みのものリストを作る（最初だけ）
-        OP_LIMIT_C OP_LIST_ITEM = new OP_LIMIT_C();
-
         // The granted-effect list is built while OP_SET_FLG is false. It must hold at least one
         // entry, because an empty list fails when index 0 is read.
         if (!OP_SET_FLG) {
@@ -178,9 +176,8 @@ public class EQ_RENSEI_SCRIPT : MonoBehaviour {
                 }
 
                 // OP_LIST_GL entries are used as format strings, with the new value as argument 0.
-                string OP_BUFF = GSD.OP_LIST_GL [OP_NEW_NO];
                 string R_OP_ADD;
-                R_OP_ADD = string.Format (OP_BUFF, OP_NEW_VALUE);
+                R_OP_ADD = string.Format (GSD.OP_LIST_GL [OP_NEW_NO], OP_NEW_VALUE);
 
                 //オプション最大値カウント増やす
                 PLAYER_C.PL_DR_COUNTER += 1;
@@ -257,9 +254,8 @@ public class EQ_RENSEI_SCRIPT : MonoBehaviour {
                     }
 
 
-                    string OP_BUFF = GSD.OP_LIST_GL [OPRs];
                     string R_OP_ADD;
-                    R_OP_ADD = string.Format (OP_BUFF, OP_NEW_VALUE);
+                    R_OP_ADD = string.Format (GSD.OP_LIST_GL [OPRs], OP_NEW_VALUE);
 
                     //オプション最大値カウント増やす
                     PLAYER_C.PL_DR_COUNTER += 1;

@@ -10,9 +10,8 @@ public class ItemSellScript : MonoBehaviour {
         GameObject.Find("GuardWindow").transform.localScale = new Vector2(1, 1);
         GSD.SELLWND.SetActive(true);
 
-        GameObject swindow = GSD.SELLWND;
         GSD.SelectAudio.Play();
-        iTween.MoveTo(swindow, iTween.Hash("x", Screen.width / 2 - 3.5f, "time", 0.1f, "delay", 0f));
+        iTween.MoveTo(GSD.SELLWND, iTween.Hash("x", Screen.width / 2 - 3.5f, "time", 0.1f, "delay", 0f));
 
         // The quantity is kept only as label text; every handler parses it back from this label.
         GameObject.Find("SellItemCountValue").GetComponent<Text>().text = "1";
@@ -26,8 +25,7 @@ public class ItemSellScript : MonoBehaviour {
         // Equipment quantity stays 1, so the stepper does nothing for it.
         if (GSD.INVELEMENT_GL != 1)
         {
-            string cstr = GameObject.Find("SellItemCountValue").GetComponent<Text>().text;
-            int countv = int.Parse(cstr);
+            int countv = int.Parse(GameObject.Find("SellItemCountValue").GetComponent<Text>().text);
 
             // The stepper wraps around: going past INVCOUNT_GL returns to 1, and minus below 1
             // jumps to the maximum.
@@ -50,8 +48,7 @@ public class ItemSellScript : MonoBehaviour {
 
         if (GSD.INVELEMENT_GL != 1)
         {
-            string cstr = GameObject.Find("SellItemCountValue").GetComponent<Text>().text;
-            int countv = int.Parse(cstr);
+            int countv = int.Parse(GameObject.Find("SellItemCountValue").GetComponent<Text>().text);
 
             if (countv == 1)
             {
@@ -69,10 +66,8 @@ public class ItemSellScript : MonoBehaviour {
 
     public void SellValueUpdate()
     {
-        string cstr = GameObject.Find("SellItemCountValue").GetComponent<Text>().text;
-
         // long keeps quantity × price from overflowing int.
-        long paycount = long.Parse(cstr) * GSD.ITEM_SELL_GL;
+        long paycount = long.Parse(GameObject.Find("SellItemCountValue").GetComponent<Text>().text) * GSD.ITEM_SELL_GL;
         GameObject.Find("SellValue").GetComponent<Text>().text = paycount.ToString();
         if (GSD.INVELEMENT_GL == 1)
         {
@@ -96,8 +91,7 @@ public class ItemSellScript : MonoBehaviour {
 
     public void SellOKFunc()
     {
-        string cstr = GameObject.Find("SellItemCountValue").GetComponent<Text>().text;
-        int sellCount = int.Parse(cstr);
+        int sellCount = int.Parse(GameObject.Find("SellItemCountValue").GetComponent<Text>().text);
         // For equipment this is the price already scaled by rank, and it is not multiplied by the
         // count.
         long T_GoldC = GSD.G_SELLVALUE;

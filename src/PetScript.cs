@@ -63,8 +63,7 @@ public class PetScript : MonoBehaviour {
         if (progetnumcheck < PLAYER_C.PL_PET_CAGE)
         {
 
-            PET_INV_C buff = GSD.PET_INV_GL[SCROLLNO];
-            buff.PET_SET_FLG = 1;
+            GSD.PET_INV_GL[SCROLLNO].PET_SET_FLG = 1;
             GSD.COGL_SCRIPT.PETSELECT_SET();
             GSD.COGL_SCRIPT.PETOBJ_UPDATE(SCROLLNO);
             GSD.EquipBtnAudio.Play();
