@@ -9,7 +9,6 @@ using UnityEngine.UI;
 public class ExpFixedText : MonoBehaviour
 {
     float explbuff;
-    float par;
     float times = 0.12f;
     float Mtimes = 0.12f;
     long lbuff;

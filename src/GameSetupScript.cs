@@ -8,7 +8,6 @@ public class GameSetupScript : MonoBehaviour
 {
 
 	bool actflg;
-	bool okflg;
 	float times = 1;
 	float maxtimes = 1;
 

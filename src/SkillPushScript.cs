@@ -5,9 +5,7 @@ public class SkillPushScript : MonoBehaviour {
     public int SELEM;
     public int SNO;
 
-    int lv = 0;
     int shouhi = 0;
-    float fbuff = 0;
 
     /// <summary>
     /// Attack skills (SELEM 0) need M_POPFLG. Healing skills (SELEM 1) bypass it. Stun blocks both

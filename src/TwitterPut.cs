@@ -3,7 +3,6 @@ using System.Collections;
 
 public class TwitterPut : MonoBehaviour {
 	public int twno =0;
-	string names ;
 	
 	public void TwitterClick () {
 		StartCoroutine(Shares());
