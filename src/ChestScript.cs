@@ -21,7 +21,7 @@ public class ChestScript : MonoBehaviour {
 
 
 		GameObject DHOBJ = Instantiate(GSD.DROP_W_GL, new Vector3(0,0,20), Quaternion.identity) as GameObject;
-		if((GameObject)DHOBJ != null){
+		if(DHOBJ != null){
 			DHOBJ.name = "DROPW" + UnityEngine.Random.Range(0,99999).ToString();
 			ITEM_C ic = GSD.ITEMDIC[cbc.ITEM_ID];
 			if (cbc.ITEM_PVALUE > 0) {

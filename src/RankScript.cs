@@ -89,7 +89,7 @@ public class RankScript : MonoBehaviour {
                    ItemGO.name = "RANKITEM" + icount;
                    // Rows go down 143 units each from y 3655, so row 3 sits at 3655 - 429 = 3226.
                    ItemGO.GetComponent<RectTransform>().anchoredPosition = new Vector2(inx, iny - (addpos * icount));
-                   ((Text)ItemGO.transform.FindChild("RSEDAI").GetComponent<Text>()).text = array_buff[5] + " 世代目";
+                   ItemGO.transform.FindChild("RSEDAI").GetComponent<Text>().text = array_buff[5] + " 世代目";
                    // A name of two characters or fewer isn't decrypted and shows as "error".
                    if (array_buff[1].Length > 2)
                    {
@@ -99,25 +99,25 @@ public class RankScript : MonoBehaviour {
                    {
                        pname = "error";
                    }
-                   ((Text)ItemGO.transform.FindChild("RPLAYERNAME").GetComponent<Text>()).text = pname + " Lv." + array_buff[2];
+                   ItemGO.transform.FindChild("RPLAYERNAME").GetComponent<Text>().text = pname + " Lv." + array_buff[2];
                    lbuff = long.Parse(array_buff[3]);
-                   ((Text)ItemGO.transform.FindChild("RPLAYERGOLD").GetComponent<Text>()).text = lbuff.ToString("#,0");
+                   ItemGO.transform.FindChild("RPLAYERGOLD").GetComponent<Text>().text = lbuff.ToString("#,0");
                    // Gold below zero is shown red, anything else green.
                    if (lbuff < 0)
                    {
-                       ((Text)ItemGO.transform.FindChild("RPLAYERGOLD").GetComponent<Text>()).color = GSD.ColorGet("#FF4C4CFF");
+                       ItemGO.transform.FindChild("RPLAYERGOLD").GetComponent<Text>().color = GSD.ColorGet("#FF4C4CFF");
                    }
                    else
                    {
-                       ((Text)ItemGO.transform.FindChild("RPLAYERGOLD").GetComponent<Text>()).color = GSD.ColorGet("#05A500FF");
+                       ItemGO.transform.FindChild("RPLAYERGOLD").GetComponent<Text>().color = GSD.ColorGet("#05A500FF");
                    }
                    long ptime = long.Parse(array_buff[4]);
-                   ((Text)ItemGO.transform.FindChild("RPLAYERTIME").GetComponent<Text>()).text = string.Format("{0:00} 時間 {1:00} 分 {2:00} 秒", ((ptime / 60) / 60), ((ptime / 60) % 60), ptime % 60);
-                   ((Text)ItemGO.transform.FindChild("RankNo").GetComponent<Text>()).text = (icount + 1).ToString();
+                   ItemGO.transform.FindChild("RPLAYERTIME").GetComponent<Text>().text = string.Format("{0:00} 時間 {1:00} 分 {2:00} 秒", ((ptime / 60) / 60), ((ptime / 60) % 60), ptime % 60);
+                   ItemGO.transform.FindChild("RankNo").GetComponent<Text>().text = (icount + 1).ToString();
 
 
-                   ((RankEqDetailBtnScript)ItemGO.transform.FindChild("PlayerDetailBtn").GetComponent<RankEqDetailBtnScript>()).ITEMSTRING = Darray[1];
-                   ((RankEqDetailBtnScript)ItemGO.transform.FindChild("PlayerDetailBtn").GetComponent<RankEqDetailBtnScript>()).PNAMES = pname;
+                   ItemGO.transform.FindChild("PlayerDetailBtn").GetComponent<RankEqDetailBtnScript>().ITEMSTRING = Darray[1];
+                   ItemGO.transform.FindChild("PlayerDetailBtn").GetComponent<RankEqDetailBtnScript>().PNAMES = pname;
                }
 
                icount++;
@@ -138,7 +138,7 @@ public class RankScript : MonoBehaviour {
    /// </summary>
    public IEnumerator PRANKGETIE()
    {  yield return new WaitForSeconds(0.7f);
-       string URL = GSD.PRANKURL + (string)PLAYER_C.PL_ID + "&elem=" + GSD.RANKBTN_ELEM;
+       string URL = GSD.PRANKURL + PLAYER_C.PL_ID + "&elem=" + GSD.RANKBTN_ELEM;
        WWW www = new WWW(URL);
        yield return www;
        string retbuff = www.text;
@@ -147,17 +147,17 @@ public class RankScript : MonoBehaviour {
            string[] arrays = retbuff.Split(';');
            if (arrays[0].IndexOf("<br") > -1 || arrays.Length < 2)
            {
-               ((Text)GSD.RANKWND.transform.FindChild("RANKITEMGROUP/RankText").GetComponent<Text>()).text = string.Empty;
+               GSD.RANKWND.transform.FindChild("RANKITEMGROUP/RankText").GetComponent<Text>().text = string.Empty;
            }
            else
            {
 
-               ((Text)GSD.RANKWND.transform.FindChild("RANKITEMGROUP/RankText").GetComponent<Text>()).text = "現在のあなたの順位は " + arrays[1] + " 人中 " + arrays[0] + " 位です。";
+               GSD.RANKWND.transform.FindChild("RANKITEMGROUP/RankText").GetComponent<Text>().text = "現在のあなたの順位は " + arrays[1] + " 人中 " + arrays[0] + " 位です。";
            }
        }
        else
        {
-           ((Text)GSD.RANKWND.transform.FindChild("RANKITEMGROUP/RankText").GetComponent<Text>()).text = string.Empty;
+           GSD.RANKWND.transform.FindChild("RANKITEMGROUP/RankText").GetComponent<Text>().text = string.Empty;
        }
    }
 
@@ -166,7 +166,7 @@ public class RankScript : MonoBehaviour {
    /// </summary>
    public void RANKINSERT()
    {
-       if ((string)PLAYER_C.PL_ID != string.Empty && !GSD.RANKDEBUG)
+       if (PLAYER_C.PL_ID != string.Empty && !GSD.RANKDEBUG)
        {
            StartCoroutine(RANKINSERTIE());
        }
@@ -174,8 +174,8 @@ public class RankScript : MonoBehaviour {
    public IEnumerator RANKINSERTIE()
    {
        string URL = GSD.RANKINSUPURL;
-       string pno = (string)PLAYER_C.PL_ID;
-       string pname = (string)PLAYER_C.PL_NAME_E;
+       string pno = PLAYER_C.PL_ID;
+       string pname = PLAYER_C.PL_NAME_E;
        string inqno = (string)PLAYER_C.PL_ENQ;
        string plv = PLAYER_C.PL_LV.ToString();
        string pgold = PLAYER_C.PL_GOLD.ToString();

@@ -26,7 +26,7 @@ public class TextFixScript : MonoBehaviour {
 			if(GSD.GOLDTEXTGL != null)
 			{
 				GSD.GOLDTEXTGL.text = PLAYER_C.PL_GOLD.ToString("N0");
-				GSD.LVTEXTGL.text = (string)PLAYER_C.PL_NAME + "　 < Lv." + PLAYER_C.PL_LV.ToString() + " >";
+				GSD.LVTEXTGL.text = PLAYER_C.PL_NAME + "　 < Lv." + PLAYER_C.PL_LV.ToString() + " >";
 				GSD.MATERIAL_TEXTGL[0].text = PLAYER_C.PL_GRASS.ToString();
 				GSD.MATERIAL_TEXTGL[1].text = PLAYER_C.PL_WOOD.ToString();
 				GSD.MATERIAL_TEXTGL[2].text = PLAYER_C.PL_CLOTH.ToString();
