@@ -14,7 +14,6 @@ public class ArtOKBtn : MonoBehaviour {
         // The option status is recomputed first. Destroying the parent window also destroys this
         // button.
         GSD.GET_EQOP_STATUS();
-        GameObject parent = this.gameObject.transform.parent.gameObject;
-        Destroy(parent);
+        Destroy(this.gameObject.transform.parent.gameObject);
     }
 }

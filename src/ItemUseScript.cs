@@ -791,8 +791,7 @@ public class ItemUseScript : MonoBehaviour
     
     public void ResultShow(string itemno,string itemname,int itemrank,int op1,int hosei1,int op2,int hosei2,int op3,int hosei3,int pv)
     {
-        ITEM_ICON_C ictemp = GSD.ITEMICONDIC[itemno];
-        g_img.sprite = ictemp.ICON_IMG.sprite;
+        g_img.sprite = GSD.ITEMICONDIC[itemno].ICON_IMG.sprite;
 
         // A positive plus value shows as "+ n", zero shows no suffix, and a negative value shows
         // as "- n" using its absolute value.
@@ -880,8 +879,7 @@ public class ItemUseScript : MonoBehaviour
 
     public void ResultShowStone(string itemno, string itemname, int count)
     {
-        ITEM_ICON_C ictemp = GSD.ITEMICONDIC[itemno];
-        g_img.sprite = ictemp.ICON_IMG.sprite;
+        g_img.sprite = GSD.ITEMICONDIC[itemno].ICON_IMG.sprite;
         g_itemname.text = itemname + " x " + count.ToString();
 
         g_oporigin.text = string.Empty;

@@ -147,8 +147,7 @@ public class PASSYEQDetailBtnScript : MonoBehaviour
                     GSD.eg_ItemText[6].text = item.ITEM_DETAIL + "\n" + "[基本速度:" + item.ITEM_SPD.ToString("F2") + "秒]";
                 }
 
-                ITEM_ICON_C ic = GSD.ITEMICONDIC[psc.ITEMID];
-                GSD.eg_ItemText[0].gameObject.transform.parent.FindChild("eg_img").GetComponent<Image>().sprite = ic.ICON_IMG.sprite;
+                GSD.eg_ItemText[0].gameObject.transform.parent.FindChild("eg_img").GetComponent<Image>().sprite = GSD.ITEMICONDIC[psc.ITEMID].ICON_IMG.sprite;
             }
         }
     }

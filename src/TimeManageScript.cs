@@ -33,17 +33,14 @@ public class TimeManageScript : MonoBehaviour {
 	}
  	public string GetTime()
 	{
-		System.DateTime unbiasedTime = UnbiasedTime.Instance.Now();
 		// If SetTime has never stored "tkey", the stored "0" makes this fall back to the current
 		// unbiased time.
-		DateTime timeBUFF = ReadTimestamp("tkey", unbiasedTime);
-		string timestamp = timeBUFF.ToString("yyyyMMddHHmmss");
-		return timestamp;
+		DateTime timeBUFF = ReadTimestamp("tkey", UnbiasedTime.Instance.Now());
+		return timeBUFF.ToString("yyyyMMddHHmmss");
 	}
  	public long GetSeconds()
 	{
-		System.DateTime unbiasedTime = UnbiasedTime.Instance.Now();
-		DateTime timeBUFF = ReadTimestamp("tkey", unbiasedTime);
+		DateTime timeBUFF = ReadTimestamp("tkey", UnbiasedTime.Instance.Now());
 		int mm = timeBUFF.Month;
 		int dd = timeBUFF.Day;
 		int hh = timeBUFF.Hour;
@@ -51,13 +48,11 @@ public class TimeManageScript : MonoBehaviour {
 		int sh = timeBUFF.Second;
 		// Every month counts as 30 days and the year is left out. For example, 5 March 10:20:30
 		// gives 3*2592000 + 5*86400 + 36000 + 1200 + 30 = 8245230.
-		long TotalSecond = mm * (86400 * 30) + dd * 86400 + hh * 3600 + ss * 60 + sh;
- 		return TotalSecond;
+		return mm * (86400 * 30) + dd * 86400 + hh * 3600 + ss * 60 + sh;
 	}
  	public int DayGet()
 	{
-		System.DateTime unbiasedTime = UnbiasedTime.Instance.Now();
-		return (int)unbiasedTime.DayOfWeek;
+		return (int)UnbiasedTime.Instance.Now().DayOfWeek;
 	}
  	public int DayGetBUFF()
 	{
@@ -72,18 +67,14 @@ public class TimeManageScript : MonoBehaviour {
 		int hh = unbiasedTime.Hour;
 		int ss = unbiasedTime.Minute;
 		int sh = unbiasedTime.Second;
-		long TotalSecond = mm * (86400 * 30) + dd * 86400 + hh * 3600 + ss * 60 + sh;
- 		return TotalSecond;
+		return mm * (86400 * 30) + dd * 86400 + hh * 3600 + ss * 60 + sh;
 	}
  	public string GetTimeNOW()
 	{
-		System.DateTime unbiasedTime = UnbiasedTime.Instance.Now();
-		string timestamp = unbiasedTime.ToString("yyyyMMddHHmmss");
-		return timestamp;
+		return UnbiasedTime.Instance.Now().ToString("yyyyMMddHHmmss");
 	}
 	public void SetTime()
 	{
-		System.DateTime unbiasedTime = UnbiasedTime.Instance.Now();
-		WriteTimestamp("tkey", unbiasedTime);
+		WriteTimestamp("tkey", UnbiasedTime.Instance.Now());
 	}
 }
