@@ -38,12 +38,12 @@ public class DeadScript : MonoBehaviour {
 		GSD.TownBackWND.transform.localScale = new Vector2(0f, 0f);
 		GameObject.Find("AllGuardWindow").transform.localScale = new Vector2(1f, 1f);
 
-		foreach(Transform mobGroup in GSD.MOB_GROUP.transform) {
-			Destroy(mobGroup.gameObject);
+		foreach(Transform mob in GSD.MOB_GROUP.transform) {
+			Destroy(mob.gameObject);
 		}
 
-		foreach(Transform chestGroup in GSD.CHESTGROUP_GL.transform) {
-			Destroy(chestGroup.gameObject);
+		foreach(Transform chest in GSD.CHESTGROUP_GL.transform) {
+			Destroy(chest.gameObject);
 		}
 
 		// Stage 99 marks a special stage, indexed by STAGE_SP_NO_GL instead; both lists are

@@ -44,11 +44,11 @@ public class TimeManageScript : MonoBehaviour {
 		int mm = timeBUFF.Month;
 		int dd = timeBUFF.Day;
 		int hh = timeBUFF.Hour;
-		int ss = timeBUFF.Minute;
-		int sh = timeBUFF.Second;
+		int min = timeBUFF.Minute;
+		int sec = timeBUFF.Second;
 		// Every month counts as 30 days and the year is left out. For example, 5 March 10:20:30
 		// gives 3*2592000 + 5*86400 + 36000 + 1200 + 30 = 8245230.
-		return mm * (86400 * 30) + dd * 86400 + hh * 3600 + ss * 60 + sh;
+		return mm * (86400 * 30) + dd * 86400 + hh * 3600 + min * 60 + sec;
 	}
  	public int DayGet()
 	{
@@ -65,9 +65,9 @@ public class TimeManageScript : MonoBehaviour {
 		int mm = unbiasedTime.Month;
 		int dd = unbiasedTime.Day;
 		int hh = unbiasedTime.Hour;
-		int ss = unbiasedTime.Minute;
-		int sh = unbiasedTime.Second;
-		return mm * (86400 * 30) + dd * 86400 + hh * 3600 + ss * 60 + sh;
+		int min = unbiasedTime.Minute;
+		int sec = unbiasedTime.Second;
+		return mm * (86400 * 30) + dd * 86400 + hh * 3600 + min * 60 + sec;
 	}
  	public string GetTimeNOW()
 	{
