@@ -13,7 +13,6 @@ public class WindowScript : MonoBehaviour
     public string GameObjectName;
     public int EVENT_FLG = 0;
     public int RENSEI_FLG = 0;
-    SET_PARAMETER_SCRIPT sps;
     public void StageClick()
     {
         if (GSD.SETUP_FLG)
