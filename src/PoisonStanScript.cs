@@ -105,12 +105,12 @@ public class PoisonStanScript : MonoBehaviour {
 
         if (MBUFF != null)
         {
-            ((UnityEngine.UI.Text)MBUFF.transform.FindChild("DMText").GetComponent<UnityEngine.UI.Text>()).text = dmtext;
+            MBUFF.transform.FindChild("DMText").GetComponent<UnityEngine.UI.Text>().text = dmtext;
             switch (color)
             {
                 case 0: break;
-                case 1: ((UnityEngine.UI.Text)MBUFF.transform.FindChild("DMText").GetComponent<UnityEngine.UI.Text>()).color = GSD.ColorGet("#883AB9FF"); break;
-                case 2: ((UnityEngine.UI.Text)MBUFF.transform.FindChild("DMText").GetComponent<UnityEngine.UI.Text>()).color = GSD.ColorGet("#FFDE2BFF"); break;
+                case 1: MBUFF.transform.FindChild("DMText").GetComponent<UnityEngine.UI.Text>().color = GSD.ColorGet("#883AB9FF"); break;
+                case 2: MBUFF.transform.FindChild("DMText").GetComponent<UnityEngine.UI.Text>().color = GSD.ColorGet("#FFDE2BFF"); break;
             }
             MBUFF.transform.SetParent(GSD.EGroupGL.transform);
             MBUFF.transform.position = Camera.main.WorldToScreenPoint(new Vector2(GSD.P_2.transform.position.x + margin, GSD.P_2.transform.position.y));

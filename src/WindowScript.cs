@@ -99,8 +99,8 @@ public class WindowScript : MonoBehaviour
                 case "SETTINGWND":
                     GSD.SETTINGWND.SetActive(true);
                     // Volumes are shown with one decimal place, for example 0.75 becomes "0.8".
-                    GSD.SETTINGWND.transform.FindChild("BGMVALUE").GetComponent<Text>().text = ((float)PLAYER_C.BGM_V).ToString("F1");
-                    GSD.SETTINGWND.transform.FindChild("SEVALUE").GetComponent<Text>().text = ((float)PLAYER_C.SE_V).ToString("F1");
+                    GSD.SETTINGWND.transform.FindChild("BGMVALUE").GetComponent<Text>().text = PLAYER_C.BGM_V.ToString("F1");
+                    GSD.SETTINGWND.transform.FindChild("SEVALUE").GetComponent<Text>().text = PLAYER_C.SE_V.ToString("F1");
                     // The lit button is white and the other dimmed grey, so KEIRYOU 1 lights the
                     // OFF button and any other value lights ON.
                     if (PLAYER_C.KEIRYOU == 1)
