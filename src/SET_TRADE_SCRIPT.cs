@@ -51,7 +51,7 @@ public class SET_TRADE_SCRIPT : MonoBehaviour
 		string sozai1text_NAMEbuf = string.Empty;
 		
 		string tritem_buybtncolorName = "TRADEPANEL/ScrollView/Viewport/Content/TRITEM{0}/BuyBTN";
-		string ikoria_buybtncolor_NAMEbuf = string.Empty;
+		string tritem_buybtncolor_NAMEbuf = string.Empty;
 		
 		for (int i=0; i<ITEMSIZE; i++){
 			// Each row has two material count slots, IMG01 and IMG02, looked up by zero-padded
@@ -61,8 +61,8 @@ public class SET_TRADE_SCRIPT : MonoBehaviour
 			sozai1text_NAMEbuf		=	string.Format(sozai1text_Name,i.ToString(),"02");
 			TRADE_SOZAI2_TEXT[i]	=	GameObject.Find (sozai1text_NAMEbuf).GetComponent<Text> ();
 			
-			ikoria_buybtncolor_NAMEbuf  = string.Format(tritem_buybtncolorName,i.ToString());
-			TRADE_BUY_BTN_COLOR[i]	=	GameObject.Find (ikoria_buybtncolor_NAMEbuf ).GetComponent<Button> ();
+			tritem_buybtncolor_NAMEbuf  = string.Format(tritem_buybtncolorName,i.ToString());
+			TRADE_BUY_BTN_COLOR[i]	=	GameObject.Find (tritem_buybtncolor_NAMEbuf ).GetComponent<Button> ();
 		}
 		
 		int TRCNT = 1;
