@@ -10,7 +10,6 @@ using CodeStage.AntiCheat.ObscuredTypes;
 /// </summary>
 public class EQ_KYOUKA_SCRIPT : MonoBehaviour {
 
-    bool StrongFlg;
     Transform itemntr;
 
     void Start(){
@@ -26,8 +25,6 @@ public class EQ_KYOUKA_SCRIPT : MonoBehaviour {
             if (GSD.K_NOW_PLUS_VALUE >= GSD.LIMITSTRONG) {
                 GSD.COGL_SCRIPT.InstantText("+" + GSD.LIMITSTRONG + "を超えているため強化できません。");
             } else {
-                StrongFlg = true;
-
                 StartCoroutine(STRONG_FUNCIE());
             }
         }
@@ -182,14 +179,9 @@ public class EQ_KYOUKA_SCRIPT : MonoBehaviour {
         StartCoroutine(EQUPDATE_IE());
     }
 
-    /// <summary>
-    /// StrongFlg is cleared 0.125 s after the status refresh starts.
-    /// </summary>
     public IEnumerator EQUPDATE_IE(){
         GSD.GET_EQOP_STATUS ();
 
         yield return new WaitForSeconds (0.125f);
-
-        StrongFlg =false;
     }
 }
