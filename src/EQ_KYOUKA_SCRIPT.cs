@@ -85,9 +85,7 @@ public class EQ_KYOUKA_SCRIPT : MonoBehaviour {
 
                     if (Success) {
                         //強化に成功したら表示用の+を増やす
-                        List<EQUIP_INV_C> leic = GSD.E_INV_LIST_LIST_GL [GSD.EQ_ELEM_GL];
-
-                        leic [GSD.INVNO_GL].PLUSVALUE += 1;
+                        GSD.E_INV_LIST_LIST_GL [GSD.EQ_ELEM_GL][GSD.INVNO_GL].PLUSVALUE += 1;
 
                         GSD.COGL_SCRIPT.SuccessText();
                         GSD.StrongSuccessAudio.Play ();
