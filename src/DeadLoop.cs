@@ -8,7 +8,6 @@ using UnityEngine.UI;
 public class DeadLoop : MonoBehaviour {
 
 	float times = 1f;
-	float maxtimes = 1f;
 
 	void Update() {
 

@@ -5,8 +5,6 @@ using CodeStage.AntiCheat.ObscuredTypes;
 public class GenerationsScript : MonoBehaviour
 {
 	
-	bool act;
-
 	public int ButtonNo;
 
 	public void GenWindowOpen ()

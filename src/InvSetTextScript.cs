@@ -11,7 +11,6 @@ public class InvSetTextScript : MonoBehaviour {
 
     public int itemno;
     public int itemel;
-    bool kyoukaOKflg;
     public void ShowDetailItem () {
         GSD.INVNO_GL = itemno;
         GSD.INVELEMENT_GL = itemel;
@@ -30,8 +29,6 @@ public class InvSetTextScript : MonoBehaviour {
         GSD.MAT_SELLVALUE2 = 0;
         GSD.K_NEED_MAT_ELEM = 0;
         GSD.K_UP_VALUE = 0f;
-
-        kyoukaOKflg = false;
 
         GSD.SUC_P_VALUE.text = "";
         GSD.SUC_A_VALUE.text = "";

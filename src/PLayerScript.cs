@@ -17,7 +17,6 @@ public class PLayerScript : MonoBehaviour
     int critwork;
     bool critflg;
     float protbuff;
-    int pswork;
     float hrand = 1;
     int eatk;
     int ehit;
