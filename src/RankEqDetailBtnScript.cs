@@ -17,7 +17,7 @@ public class RankEqDetailBtnScript : MonoBehaviour {
         GSD.EQDETAILTEXT_LABEL.localScale = new Vector2(1, 1);
         GSD.SelectAudio.Play();
         iTween.PunchScale(GSD.EQUIPALLWND, iTween.Hash("x", 0.22f, "y", 0.22f, "delay", 0.1f, "time", 0.3F));
-        ((Text)GSD.EQUIPALLWND.transform.FindChild("PLAYERPRATE/PLAYERPRATE2/PLAYERNAMES_RANK").GetComponent<Text>()).text = PNAMES;
+        GSD.EQUIPALLWND.transform.FindChild("PLAYERPRATE/PLAYERPRATE2/PLAYERNAMES_RANK").GetComponent<Text>().text = PNAMES;
         GSD.COGL.GetComponent<SET_INVENTRY_SCRIPT>().EQ_ALL_SET_RANK(ITEMSTRING);
     }
 }
