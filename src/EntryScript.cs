@@ -14,9 +14,7 @@ public class EntryScript : MonoBehaviour {
 			if (NameCheck (abuf)) {
 				PLAYER_C.PL_NAME = abuf;
 
-				string encbuf;
-				encbuf = EncryptScript.EncStr (abuf);
-				PLAYER_C.PL_NAME_E = encbuf;
+				PLAYER_C.PL_NAME_E = EncryptScript.EncStr (abuf);
 
 				// Each part is 100 to 998, giving "P" plus nine digits.
 				PLAYER_C.PL_ID = "P" + UnityEngine.Random.Range (100, 999).ToString () + UnityEngine.Random.Range (100, 999) + UnityEngine.Random.Range (100, 999).ToString ();

@@ -118,8 +118,7 @@ public class GenerationsScript : MonoBehaviour
 		
 			// The stage timer is cut to a whole number before dividing by 6. For example, baset 21
 			// with a timer of 12 gives 42, and a timer of 0 gives no bonus at all.
-			float EXT = baset * (((int)PLAYER_C.PL_ACC_STAGE) / 6.0f);
-			ans = ans + Mathf.FloorToInt (EXT);
+			ans = ans + Mathf.FloorToInt (baset * (((int)PLAYER_C.PL_ACC_STAGE) / 6.0f));
 
 		
 			baset = 0;

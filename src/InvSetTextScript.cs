@@ -239,8 +239,7 @@ public class InvSetTextScript : MonoBehaviour {
                         // through {0}.
                         string tempstr = string.Format(op1str, GSD.E_INV_LIST_LIST_GL[GSD.EQ_ELEM_GL][GSD.INVNO_GL].OP1VALUE);
 
-                        string uqopstr = GSD.OP_LIST_GL[e_item.ITEM_UQ_OPNO];
-                        string uqtempcstr = string.Format(uqopstr, e_item.ITEM_UQ_VALUE);
+                        string uqtempcstr = string.Format(GSD.OP_LIST_GL[e_item.ITEM_UQ_OPNO], e_item.ITEM_UQ_VALUE);
                         if (e_item.ITEM_UQ_VALUE < 0)
                         {
                             uqtempcstr = uqtempcstr.Replace("+", "");
