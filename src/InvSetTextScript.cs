@@ -43,10 +43,10 @@ public class InvSetTextScript : MonoBehaviour {
         GSD.OP_NO_ARRAY_GL[1] = 0;
         GSD.OP_NO_ARRAY_GL[2] = 0;
 
-        // mtype and mcount stay 0 unless an equipment item is shown, and both go to SetFunc at the
+        // eqvalue and matelem stay 0 unless an equipment item is shown, and both go to SetFunc at the
         // end of case 1.
-        int mtype = 0;
-        int mcount = 0;
+        int eqvalue = 0;
+        int matelem = 0;
 
         GSD.ITEMN_TEXT.color = new Color(0, 0, 0);
         GSD.ITEMN_TEXT.gameObject.GetComponent<Shadow>().enabled = false;
@@ -232,12 +232,12 @@ public class InvSetTextScript : MonoBehaviour {
                         {
                             GSD.NOURYOKU_TEXT.text = GSD.NOURYOKU_TEXT.text.Replace("+", "");
                         }
-                        mtype = mmpvalue;
+                        eqvalue = mmpvalue;
                         GSD.K_UP_VALUE = (e_item.ITEM_STRONG_ADD * magvalue);
-                        string op1str = GSD.OP_LIST_GL[GSD.E_INV_LIST_LIST_GL[GSD.EQ_ELEM_GL][GSD.INVNO_GL].OP1];
+                        string opstr = GSD.OP_LIST_GL[GSD.E_INV_LIST_LIST_GL[GSD.EQ_ELEM_GL][GSD.INVNO_GL].OP1];
                         // The option strings are format templates filled with the option value
                         // through {0}.
-                        string tempstr = string.Format(op1str, GSD.E_INV_LIST_LIST_GL[GSD.EQ_ELEM_GL][GSD.INVNO_GL].OP1VALUE);
+                        string tempstr = string.Format(opstr, GSD.E_INV_LIST_LIST_GL[GSD.EQ_ELEM_GL][GSD.INVNO_GL].OP1VALUE);
 
                         string uqtempcstr = string.Format(GSD.OP_LIST_GL[e_item.ITEM_UQ_OPNO], e_item.ITEM_UQ_VALUE);
                         if (e_item.ITEM_UQ_VALUE < 0)
@@ -255,13 +255,13 @@ public class InvSetTextScript : MonoBehaviour {
                         GSD.OP1_TEXT.text = "効果1：" + tempstr;
                         string op1str2 = "効果1：" + tempstr;
 
-                        op1str = GSD.OP_LIST_GL[GSD.E_INV_LIST_LIST_GL[GSD.EQ_ELEM_GL][GSD.INVNO_GL].OP2];
-                        tempstr = string.Format(op1str, GSD.E_INV_LIST_LIST_GL[GSD.EQ_ELEM_GL][GSD.INVNO_GL].OP2VALUE);
+                        opstr = GSD.OP_LIST_GL[GSD.E_INV_LIST_LIST_GL[GSD.EQ_ELEM_GL][GSD.INVNO_GL].OP2];
+                        tempstr = string.Format(opstr, GSD.E_INV_LIST_LIST_GL[GSD.EQ_ELEM_GL][GSD.INVNO_GL].OP2VALUE);
                         GSD.OP2_TEXT.text = "効果2：" + tempstr;
                         string op2str2 = "効果2：" + tempstr;
 
-                        op1str = GSD.OP_LIST_GL[GSD.E_INV_LIST_LIST_GL[GSD.EQ_ELEM_GL][GSD.INVNO_GL].OP3];
-                        tempstr = string.Format(op1str, GSD.E_INV_LIST_LIST_GL[GSD.EQ_ELEM_GL][GSD.INVNO_GL].OP3VALUE);
+                        opstr = GSD.OP_LIST_GL[GSD.E_INV_LIST_LIST_GL[GSD.EQ_ELEM_GL][GSD.INVNO_GL].OP3];
+                        tempstr = string.Format(opstr, GSD.E_INV_LIST_LIST_GL[GSD.EQ_ELEM_GL][GSD.INVNO_GL].OP3VALUE);
                         GSD.OP3_TEXT.text = "効果3：" + tempstr;
                         string op3str2 = "効果3：" + tempstr;
 
@@ -313,32 +313,32 @@ public class InvSetTextScript : MonoBehaviour {
                             switch (GSD.EQ_ELEM_GL)
                             {
                                 case 0:
-                                    mcount = 3;
+                                    matelem = 3;
                                     GSD.MAT_IMG.sprite = GSD.MAT_IMGLIST[3].sprite;
                                     GSD.MAT_URINE.text = mmpow.ToString();
                                     break;
                                 case 1:
-                                    mcount = 4;
+                                    matelem = 4;
                                     GSD.MAT_IMG.sprite = GSD.MAT_IMGLIST[4].sprite;
                                     GSD.MAT_URINE.text = mmpow.ToString();
                                     break;
                                 case 2:
-                                    mcount = 1;
+                                    matelem = 1;
                                     GSD.MAT_IMG.sprite = GSD.MAT_IMGLIST[1].sprite;
                                     GSD.MAT_URINE.text = mmpow.ToString();
                                     break;
                                 case 3:
-                                    mcount = 0;
+                                    matelem = 0;
                                     GSD.MAT_IMG.sprite = GSD.MAT_IMGLIST[0].sprite;
                                     GSD.MAT_URINE.text = mmpow.ToString();
                                     break;
                                 case 4:
-                                    mcount = 2;
+                                    matelem = 2;
                                     GSD.MAT_IMG.sprite = GSD.MAT_IMGLIST[2].sprite;
                                     GSD.MAT_URINE.text = mmpow.ToString();
                                     break;
                                 case 5:
-                                    mcount = 5;
+                                    matelem = 5;
                                     GSD.MAT_IMG.sprite = GSD.MAT_IMGLIST[5].sprite;
                                     GSD.MAT_URINE.text = mmpow.ToString();
                                     break;
@@ -366,7 +366,7 @@ public class InvSetTextScript : MonoBehaviour {
                                 GSD.MAT_IMG2.transform.localScale = new Vector2(0, 0);
                                 GSD.MAT_URINE2.text = string.Empty;
                             }
-                            GSD.K_NEED_MAT_ELEM = mcount;
+                            GSD.K_NEED_MAT_ELEM = matelem;
 
                             // Equipped or locked items cannot be sold.
                             if (GSD.E_INV_LIST_LIST_GL[GSD.EQ_ELEM_GL][GSD.INVNO_GL].EQFLG || GSD.E_INV_LIST_LIST_GL[GSD.EQ_ELEM_GL][GSD.INVNO_GL].LOCKFLG)
@@ -402,7 +402,7 @@ public class InvSetTextScript : MonoBehaviour {
                 }
                 // Runs for both in-range and out-of-range taps, so the enhance panel gets 0, 0
                 // when nothing is shown.
-                GSD.COGL.GetComponent<SET_KYOUKA_RENSEI_SCRIPT>().SetFunc(mcount, mtype);
+                GSD.COGL.GetComponent<SET_KYOUKA_RENSEI_SCRIPT>().SetFunc(matelem, eqvalue);
                 break;
             case 2:
                 if (GSD.INVNO_GL < GSD.O_INV_LIST_GL.Count)
