@@ -70,10 +70,10 @@ public class AllSellBtnScript : MonoBehaviour {
         {
             for (int i2 = 0; i2 < GSD.E_INV_LIST_LIST_GL[u].Count; i2++)
             {
-                EQUIP_INV_C EITEMBF_GL3 = GSD.E_INV_LIST_LIST_GL[u][i2];
-                if (!EITEMBF_GL3.EQFLG && !EITEMBF_GL3.LOCKFLG)
+                EQUIP_INV_C e_itembf = GSD.E_INV_LIST_LIST_GL[u][i2];
+                if (!e_itembf.EQFLG && !e_itembf.LOCKFLG)
                 {
-                    switch (EITEMBF_GL3.EQRANK)
+                    switch (e_itembf.EQRANK)
                     {
                         case 0:
                             smag = 1.0f;
@@ -86,11 +86,11 @@ public class AllSellBtnScript : MonoBehaviour {
                             break;
                     }
                     
-                    ITEM_C IITEMBF_GL3 = GSD.ITEMDIC[EITEMBF_GL3.ID];
+                    ITEM_C i_itembf = GSD.ITEMDIC[e_itembf.ID];
 
                     // Gold is ITEM_SELL times the rank multiplier, floored. For example, 150 at
                     // rank 1 gives 225.
-                    int selltotal = Mathf.FloorToInt(IITEMBF_GL3.ITEM_SELL * smag);
+                    int selltotal = Mathf.FloorToInt(i_itembf.ITEM_SELL * smag);
                     GSD.ALS_LIST_BUFF[6] += selltotal;
 
                     long work = Mathf.FloorToInt(selltotal / GSD.SOZAI_W);
@@ -98,20 +98,20 @@ public class AllSellBtnScript : MonoBehaviour {
                     // 100 gives 2.
                     if (work < 1) work = 1;
                     // Legacy also gains a third of PLUSVALUE, floored, so PLUSVALUE 7 adds 2.
-                    long work2 = Mathf.FloorToInt(work / GSD.SOZAI_W2) + Mathf.FloorToInt(EITEMBF_GL3.PLUSVALUE / 3);
-                    if (EITEMBF_GL3.GATYA_FLG > 0)
+                    long work2 = Mathf.FloorToInt(work / GSD.SOZAI_W2) + Mathf.FloorToInt(e_itembf.PLUSVALUE / 3);
+                    if (e_itembf.GATYA_FLG > 0)
                     {
-                        work2 *= EITEMBF_GL3.GATYA_FLG * GSD.g_mag;
+                        work2 *= e_itembf.GATYA_FLG * GSD.g_mag;
                     }
 
                     // A ranked item whose legacy works out to 0 or less gets 2.
-                    if(work2 <= 0 && EITEMBF_GL3.EQRANK > 0)
+                    if(work2 <= 0 && e_itembf.EQRANK > 0)
                     {
                         work2 = 2;
                     }
 
 
-                    switch (EITEMBF_GL3.ELEMENT)
+                    switch (e_itembf.ELEMENT)
                     {
                         case 0:
                             cElem = (int)Elements.WD;
@@ -208,10 +208,10 @@ public class AllSellBtnScript : MonoBehaviour {
         PLAYER_C.PL_GOLD += ((int)GSD.ALS_LIST_BUFF[6]);
         PLAYER_C.PL_GOLD_ALL += ((int)GSD.ALS_LIST_BUFF[6]);
 
-        for (int i7 = 0; i7 < 6; i7++)
+        for (int i = 0; i < 6; i++)
         {
             // PL_MATERIAL gains the sum of slots 0-5. For example, 3, 0, 2, 0, 0, 1 adds 6.
-            PLAYER_C.PL_MATERIAL += ((int)GSD.ALS_LIST_BUFF[i7]);
+            PLAYER_C.PL_MATERIAL += ((int)GSD.ALS_LIST_BUFF[i]);
         }
 
 
