@@ -32,7 +32,7 @@ public class EQDetailBtnScript : MonoBehaviour {
 			string bas = string.Empty;
 			// Rank multiplier: 1 for normal, 1.3 for rare, 1.5 for legend; any other ITEMRARE
 			// keeps 1 and leaves the previous styling.
-			float now = 1f;
+			float mag = 1f;
 
 			switch (ITEMRARE) {
 
@@ -42,7 +42,7 @@ public class EQDetailBtnScript : MonoBehaviour {
 				GSD.eg_ItemText[0].gameObject.transform.parent.FindChild("eg_elemimg").GetComponent<Image>().sprite = GSD.NULLSP;
 				GSD.eg_ItemText[0].gameObject.GetComponent<Animator>().enabled = false;
 				GSD.eg_ItemText[0].GetComponent<Outline>().enabled = false;
-				now = 1f;
+				mag = 1f;
 				
 				break;
 
@@ -55,7 +55,7 @@ public class EQDetailBtnScript : MonoBehaviour {
 				// beginning.
 				GSD.eg_ItemText[0].gameObject.GetComponent<Animator>().enabled = false;
 				GSD.eg_ItemText[0].gameObject.GetComponent<Animator>().enabled = true;
-				now = 1.3f;
+				mag = 1.3f;
 
 				break;
 
@@ -67,7 +67,7 @@ public class EQDetailBtnScript : MonoBehaviour {
 				GSD.eg_ItemText[0].gameObject.GetComponent<Animator>().enabled = false;
 				GSD.eg_ItemText[0].gameObject.GetComponent<Animator>().enabled = true;
 
-				now = 1.5f;
+				mag = 1.5f;
 
 				break;
 
@@ -127,7 +127,7 @@ public class EQDetailBtnScript : MonoBehaviour {
 			}
 
 			// Example: value 20, plus 3, step 2, rare gives floor((20+6)*1.3) = 33.
-			int EQITEM_VALUE_NOW = Mathf.FloorToInt((item.ITEM_VALUE + (ITEMPLUS * item.ITEM_STRONG_ADD)) * now);
+			int EQITEM_VALUE_NOW = Mathf.FloorToInt((item.ITEM_VALUE + (ITEMPLUS * item.ITEM_STRONG_ADD)) * mag);
 
 			if(ITEMPLUS == 0) {
 

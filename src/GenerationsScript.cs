@@ -26,14 +26,14 @@ public class GenerationsScript : MonoBehaviour
 			int baset = 0;
 
 			ans = ans + GSD.GenBaseLegacy;//開始時点でのレガシーストーン
-			// Only levels gained since this generation began count. If one is zero or less, the
+			// Only levels gained since this generation began count. If lvgain is zero or less, the
 			// loop is skipped and just the base stones are given.
-			int one = (int)PLAYER_C.PL_LV;//現在レベルから
-			one = one - (int)GSD.SEDAILV;//世代開始レベルを引く
+			int lvgain = (int)PLAYER_C.PL_LV;//現在レベルから
+			lvgain = lvgain - (int)GSD.SEDAILV;//世代開始レベルを引く
 
 			// Each step i adds one point for every threshold it has passed. Step 0 adds nothing
-			// and steps 1 to 19 add 1 each, so one = 20 gives 19 and one = 21 gives 21.
-			for (int i = 0; i < one; i++) {
+			// and steps 1 to 19 add 1 each, so lvgain = 20 gives 19 and lvgain = 21 gives 21.
+			for (int i = 0; i < lvgain; i++) {
 
 				if (i >= 1) {
 					baset++;
