@@ -55,7 +55,7 @@ public class EQDetailBtnScript : MonoBehaviour {
 				// beginning.
 				GSD.eg_ItemText[0].gameObject.GetComponent<Animator>().enabled = false;
 				GSD.eg_ItemText[0].gameObject.GetComponent<Animator>().enabled = true;
-				mag = 1.3f;
+				mag = GSD.RARE_MAG;
 
 				break;
 
@@ -67,7 +67,7 @@ public class EQDetailBtnScript : MonoBehaviour {
 				GSD.eg_ItemText[0].gameObject.GetComponent<Animator>().enabled = false;
 				GSD.eg_ItemText[0].gameObject.GetComponent<Animator>().enabled = true;
 
-				mag = 1.5f;
+				mag = GSD.LEGE_MAG;
 
 				break;
 
