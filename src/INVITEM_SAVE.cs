@@ -12,8 +12,8 @@ public static class SC
         string Save_info = string.Empty;//保存情報
 
 		// Always writes exactly four slots, so SHORTCUT_ARRAY needs at least four entries.
-		for( int COUNTv = 0; 4 > COUNTv; COUNTv++ ){
-            Save_info += GSD.SHORTCUT_ARRAY[COUNTv] + ",";//ショートカット情報
+		for( int i = 0; 4 > i; i++ ){
+            Save_info += GSD.SHORTCUT_ARRAY[i] + ",";//ショートカット情報
 		}
 
         // Drops the trailing comma. For example, "a,b,c,d," becomes "a,b,c,d".
@@ -51,9 +51,9 @@ public static class INVITEM_SAVE {
             {
                 case 0:
 
-                    for (int COUNTv = 0; COUNTv < GSD.C_INV_LIST_GL.Count; COUNTv++)
+                    for (int i = 0; i < GSD.C_INV_LIST_GL.Count; i++)
                     {
-                        sils += GSD.C_INV_LIST_GL[COUNTv].ID + "," + GSD.C_INV_LIST_GL[COUNTv].COUNTv.ToString() + ";";
+                        sils += GSD.C_INV_LIST_GL[i].ID + "," + GSD.C_INV_LIST_GL[i].COUNTv.ToString() + ";";
                     }
                     // An empty list saves as an empty string, which INVLOAD skips.
                     if (sils != string.Empty)
@@ -70,13 +70,13 @@ public static class INVITEM_SAVE {
                     // Each equipment group is written as items ending in ";" followed by ":". Only
                     // the last ":" is trimmed. For example, one item A in group 0 and an empty
                     // group 1 give "A,...;:", which loads back as two groups.
-                    for (int COUNTv = 0; COUNTv < GSD.EQUIP_CGL; COUNTv++)
+                    for (int i = 0; i < GSD.EQUIP_CGL; i++)
                     {
-                        if (GSD.E_INV_LIST_LIST_GL[COUNTv].Count != 0)
+                        if (GSD.E_INV_LIST_LIST_GL[i].Count != 0)
                         {
-                            for (int COUNTc = 0; COUNTc < GSD.E_INV_LIST_LIST_GL[COUNTv].Count; COUNTc++)
+                            for (int j = 0; j < GSD.E_INV_LIST_LIST_GL[i].Count; j++)
                             {
-                                EiNFO = GSD.E_INV_LIST_LIST_GL[COUNTv][COUNTc];
+                                EiNFO = GSD.E_INV_LIST_LIST_GL[i][j];
                                 if (EiNFO.EQFLG == true) equip = 1;
                                 else equip = 0;
                                 if (EiNFO.LOCKFLG == true) lock_flg = 1;
@@ -96,9 +96,9 @@ public static class INVITEM_SAVE {
                     break;
                 case 2:
                     //その他アイテムが入っているとき
-                    for (int COUNTv = 0; COUNTv < GSD.O_INV_LIST_GL.Count; COUNTv++)
+                    for (int i = 0; i < GSD.O_INV_LIST_GL.Count; i++)
                     {
-                        sils += GSD.O_INV_LIST_GL[COUNTv].IDs + "," + GSD.O_INV_LIST_GL[COUNTv].COUNTv.ToString() + ";";
+                        sils += GSD.O_INV_LIST_GL[i].IDs + "," + GSD.O_INV_LIST_GL[i].COUNTv.ToString() + ";";
                     }
                     if (sils != string.Empty)
                     {
@@ -131,9 +131,9 @@ public static class INVITEM_SAVE {
 
 
             items = Load.Split(';');
-            for (int COUNTv = 0; COUNTv < items.Length; COUNTv++)
+            for (int i = 0; i < items.Length; i++)
             {
-                CHECK = items[COUNTv].Split(',');
+                CHECK = items[i].Split(',');
                 ID = CHECK[0];
                 Count = int.Parse(CHECK[1]);
                 GSD.C_INV_LIST_GL.Add(new CONSUME_INV_C(ID, Count));
@@ -147,13 +147,13 @@ public static class INVITEM_SAVE {
         // Each ":" group becomes a new list stored at the same index of E_INV_LIST_LIST_GL, which
         // needs at least that many slots. An empty save still yields one group, so slot 0 gets an
         // empty list.
-        for (int COUNTw = 0; COUNTw < CHECK2.Length; COUNTw++)
+        for (int kind = 0; kind < CHECK2.Length; kind++)
         {
             GSD.E_INV_LIST_GL = new System.Collections.Generic.List<EQUIP_INV_C>();
-            items = CHECK2[COUNTw].Split(';');
-            for (int COUNTv = 0; COUNTv < items.Length; COUNTv++)
+            items = CHECK2[kind].Split(';');
+            for (int i = 0; i < items.Length; i++)
             {
-                CHECK = items[COUNTv].Split(',');
+                CHECK = items[i].Split(',');
 
                 // This skips the empty text after each group's trailing ";". It also accepts older
                 // records with 11 to 13 fields.
@@ -196,7 +196,7 @@ public static class INVITEM_SAVE {
                     GSD.E_INV_LIST_GL.Add(new EQUIP_INV_C(ID, eleme, pvalue, op1, op1value, op2, op2value, op3, op3value, eqrank, EQFLG, LOCKFLG, gacyaflg, recnt));
                 }
             }
-            GSD.E_INV_LIST_LIST_GL[COUNTw] = GSD.E_INV_LIST_GL;
+            GSD.E_INV_LIST_LIST_GL[kind] = GSD.E_INV_LIST_GL;
         }
 
         Count = 0;
@@ -206,9 +206,9 @@ public static class INVITEM_SAVE {
         {
 
             items = Load.Split(';');
-            for (int COUNTv = 0; COUNTv < items.Length; COUNTv++)
+            for (int i = 0; i < items.Length; i++)
             {
-                CHECK = items[COUNTv].Split(',');
+                CHECK = items[i].Split(',');
                 ID = CHECK[0];
                 Count = int.Parse(CHECK[1]);
                 GSD.O_INV_LIST_GL.Add(new ITEM_INV_C(ID, Count));
