@@ -66,7 +66,7 @@ public class AllSellBtnScript : MonoBehaviour {
         // reuses the previous item's value, starting from 1.0 and 0.
         float smag = 1.0f;
         
-        for (int u = 0; u < 6; u++)
+        for (int u = 0; u < GSD.EQUIP_CGL; u++)
         {
             for (int i2 = 0; i2 < GSD.E_INV_LIST_LIST_GL[u].Count; i2++)
             {
@@ -174,7 +174,7 @@ public class AllSellBtnScript : MonoBehaviour {
         // shift the list and skip items.
         List<EQUIP_INV_C> delitem = new List<EQUIP_INV_C>();
         int fcount = 0;
-        for (int i = 0; i < 6; i++)
+        for (int i = 0; i < GSD.EQUIP_CGL; i++)
         {
             fcount = GSD.E_INV_LIST_LIST_GL[i].Count;
             for (int i2 = 0; i2 < fcount; i2++)

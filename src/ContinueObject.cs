@@ -2383,7 +2383,7 @@ public class ContinueObject : MonoBehaviour
         int _recnt = 0;
 
 
-        for (int i = 0; i < 6; i++)
+        for (int i = 0; i < GSD.EQUIP_CGL; i++)
         {
             for (int j = 0; j < GSD.E_INV_LIST_LIST_GL[i].Count; j++)
             {
