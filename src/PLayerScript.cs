@@ -154,8 +154,6 @@ public class PLayerScript : MonoBehaviour
 
         }
 
-        // colname holds the last trigger's name, so a non-matching collider is checked against the
-        // previous name too.
         if (colname.IndexOf("HEAL1") > -1)
         {
             colname = col.name;

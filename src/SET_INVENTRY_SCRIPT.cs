@@ -1413,9 +1413,9 @@ public class SET_INVENTRY_SCRIPT : MonoBehaviour
 
     /// <summary>
     /// Fills the all-gear panel from a ranked player's record: entries are split on ';', fields
-    /// within an entry on ','. Field order is name/ID, count, plus value, three option ID and value
-    /// pairs, then the value passed as the last constructor argument. For example
-    /// "A,1,3,5,10,0,0,0,0,2" gives ID "A", count 1, +3, option 5 at value 10 and a final value of
+    /// within an entry on ','. Field order is name/ID, plus value, rank, three option ID and value
+    /// pairs, then the recipe count, as EQ_ALLSTRING_GET writes them. For example
+    /// "A,1,3,5,10,0,0,0,0,2" gives ID "A", +1, rank 3, option 5 at value 10 and a recipe count of
     /// 2.
     /// </summary>
     public void EQ_ALL_SET_RANK(string rankstring)
