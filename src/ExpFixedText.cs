@@ -88,10 +88,10 @@ public class ExpFixedText : MonoBehaviour
                 GSD.REMAIN_VALUE.text = (GSD.EXP_TABLE[PLAYER_C.PL_LV + 1] - (long)PLAYER_C.PL_EXP).ToString();
                 // The ratio is rounded to two decimals through a string before scaling, e.g.
                 // 1234/5000 = 0.2468 becomes 0.25.
-                explbuff = float.Parse(System.Convert.ToDouble((double)PLAYER_C.PL_EXP / GSD.EXP_TABLE[PLAYER_C.PL_LV + 1]).ToString("F2")); 
+                explbuff = float.Parse(((double)PLAYER_C.PL_EXP / GSD.EXP_TABLE[PLAYER_C.PL_LV + 1]).ToString("F2")); 
                 // The negative x scale makes the bar fill in the mirrored direction.
                 GSD.EXP_TR.localScale = new Vector2(-1f * explbuff, 1);
-                GSD.REMAIN_PERCENT.text = (System.Convert.ToDouble((double)PLAYER_C.PL_EXP / GSD.EXP_TABLE[PLAYER_C.PL_LV + 1]) * 100).ToString("F2") + "％";
+                GSD.REMAIN_PERCENT.text = ((double)PLAYER_C.PL_EXP / GSD.EXP_TABLE[PLAYER_C.PL_LV + 1] * 100).ToString("F2") + "％";
 
             }            
         }
